@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class movehit : MonoBehaviour {
+	
+	
+	public GUITexture t1;
+	private float oldMousePos;
+	private float newMousePos ;
+	
+	
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	if(Input.GetMouseButtonDown(0) && t1.HitTest(Input.mousePosition))
+	{
+	newMousePos = Input.mousePosition.x / Screen.width;
+	oldMousePos =  Input.mousePosition.x / Screen.width - (newMousePos - oldMousePos);
+	}
+	
+	if(Input.GetMouseButton(0))
+	{
+	newMousePos = Input.mousePosition.x / Screen.width;
+	t1.transform.position = new Vector3(newMousePos - oldMousePos , t1.transform.position.y , t1.transform.position.z);
+	}
+	}
+}

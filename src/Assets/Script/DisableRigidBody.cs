@@ -1,0 +1,23 @@
+using UnityEngine;
+using System.Collections;
+
+public class DisableRigidBody : MonoBehaviour {
+
+	float mtime;
+	// Use this for initialization
+	bool mdisablerigidbody;
+	void Start () {
+	StartCoroutine(rigidBodyDestroy());	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	IEnumerator rigidBodyDestroy()
+	{
+		yield return new WaitForSeconds(1);
+		rigidbody.isKinematic = true;
+	}
+}

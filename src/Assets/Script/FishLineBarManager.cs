@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class FishLineBarManager : MonoBehaviour
+{
+		void Start ()
+		{
+	
+		}
+
+		void Update ()
+		{
+	
+		}
+}

@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class GamePlaySubScreenReelManager : GUIItemsManager {
+    // Use this for initialization
+    void Start() {
+        Init();
+    }
+
+    public override void OnSelectedEvent(GUIItem item) {
+        if (_screenManager != null) {
+            
+            
+        }
+    }
+}

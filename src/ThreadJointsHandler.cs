@@ -1,0 +1,534 @@
+using UnityEngine;
+using System.Collections;
+
+public class ThreadJointsHandler : MonoBehaviour {
+
+    private enum eFishState
+    {
+        eFishNotCached,
+        eFishCatched
+
+    }
+    private enum eCheck
+    {
+        none,
+        died,
+    }
+    private eCheck _currentFishStatus;
+
+    public Transform _target;
+    public enum eMoveDir { staticstate, horizontal, vertical }
+    public enum eMoveDirAfterFishDied
+    {
+        none,
+        eUp,
+        eDown
+    }
+    public enum eInputState{
+      eFreeState,
+        ePressAndRotate,
+        ePressAndStatic,
+        eClosedState
+    }
+    public eInputState mcurrentInputState;
+    private eMoveDirAfterFishDied mfishDirection;
+    private eFishState mcurrentFishState;
+    public eMoveDir _currentdir;
+    public bool _check;
+    public bool _checkdestroy;
+    Vector3 lastMousePosition; 
+    public float _limit;
+    public bool move;
+
+    public Transform _lsatTarget;
+    Transform mdispoint;
+    Transform mParrent;
+    float mtime;
+    bool mdisablerigidbody;
+    public Transform _lastObject;
+    bool moveLineBar;
+
+    bool _objectedcatched;
+    float fishCatchedTime;
+    public bool mfishCatched;
+    public float _fishCatchedTime;
+    bool mfishdied;
+
+    Transform mwaterSplash;
+    public GameObject _fishWaterSplash;
+    GameObject mfishWaterSplash;
+
+    float PausedTime;
+
+    float _fishMomentdelay;
+
+    bool moneTimeCall;
+    public bool mFishMove;
+
+    // fish states
+    Vector3 mCurrentPos;
+
+    float fishMovingSpeed;
+
+    public float _maxLimit;
+    float mstartpos;
+    float mdelay;
+    bool monetime;
+    bool mObjectType;
+
+    GameObject _splash;
+
+    float mfishShakeSpeed;
+    int i;
+    float mfishPower;
+    float mspeed;
+    int mcoins;
+    bool monetimecheck;
+    float mfishSValue;
+    float mFishdis;
+    bool mmove;
+    Vector3 mstoreIntialPos;
+    float mdistancesZ;
+    int mcounter;
+    float mintialPosZ;
+    Vector3 mMoveDir;
+    bool monetimeFish;
+    Vector3 mlastmousePos;
+    void Start() {
+        _currentdir = eMoveDir.horizontal;
+        _limit = 40;
+        if (_check)
+        {
+            mParrent = transform.parent;
+            StartCoroutine(movestart());
+            GameManager.instance._strengthbar._fishObject = transform;
+            fishCatchedTime = Time.time;
+            GameManager.instance._currentObjectState = GameManager.eObjectCatchState.eObjectNotCatched;
+            _fishCatchedTime = ObjectGenEditor._instance._objectGenTimeDelay;
+            _maxLimit = Inputcontroll.instances._currentMaxLimit;
+            GameManager.instance._strengthbar._maxlimit = _maxLimit;
+            _splash = GameObject.Find("WaterSplash1(Clone)");
+            fishMovingSpeed = Inputcontroll.instances._currentFishSpeed;
+            mfishShakeSpeed = Inputcontroll.instances._currentFishShakeSpeed;
+            _splash.transform.parent = transform;
+            if (FishHandler._instances)
+            {
+                mfishPower = FishHandler._instances._fishPower;
+            }
+            _splash.transform.localPosition = Vector3.zero;
+            if (FishHandler._instances)
+            {
+                mspeed = FishHandler._instances._fishCatchedSpeed;
+            }
+            mcoins = ObjectGenEditor._instance._coinsValueRange;
+            GameManager.instance._strengthbar._moveObjetct = transform;
+            mfishSValue = ObjectGenEditor._instance._fishLineStrengthValue;
+            mstoreIntialPos = transform.position;
+            mMoveDir.z = transform.position.z;
+            mintialPosZ = transform.position.z;
+            mdistancesZ = ObjectGenEditor._instance._currentdis;
+        }
+        StartCoroutine(rigidbodyDisable());
+    }
+
+    void Update()
+    {
+
+        /// This fish State Implentation for tushing fish
+        if (_check)
+        {
+            if (mfishdied)
+            {
+                if (GameManager.instance._currentRopeState == GameManager.eRopeState.eRopeDown)
+                {
+                    if (GameManager.instance._moveThread == true)
+                    {
+                        if ((Input.mousePosition - mlastmousePos).magnitude != 0)
+                        {
+                            transform.position = Vector3.MoveTowards(transform.position, new Vector3(transform.position.x, -7, transform.position.z), 1 * Time.deltaTime);
+                        }
+                        mlastmousePos = Input.mousePosition;
+                    }
+                }
+            }
+        }
+        if (Input.GetMouseButtonUp(0))
+        {
+            GameManager.instance._currentRopeState = GameManager.eRopeState.enone;
+        }
+        /// This is for game over conditions for fish behaviour
+        if (_check && monetimecheck)
+        {
+
+            transform.position = mParrent.position;
+
+            if(RopeScript._instances != null)
+            {
+                RopeScript._instances.ChangeLayer();
+            }
+            QuestCoinsManager._instances.QuestCheckHandler(FishHandler._instances._eCurrentObjectCatagory,20);
+            FishHandler._instances.FishCaught();
+            if (GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType && !GameManager.instance._obsticalType)
+            {
+                GameManager.instance.GameOverShowPopUp(mcoins);
+                GameManager.instance.BigCaughtPopUp();
+                GameManager.instance._gameOver = true;
+            }
+            else
+            {
+                GameManager.instance.GameOverShowPopUp(0);
+                GameManager.instance.GotAnItem();
+                GameManager.instance._gameOver = true;
+            }
+
+            GameManager.instance._strengthbar.Reset();
+            
+            this.enabled = false;
+        }
+
+        if (Input.GetMouseButtonUp(0))
+        {
+            if (GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType && GameManager.instance._strengthbar._currentFishLiveState == StrengthBar.eFishLiveState.diedState)
+            {
+                GameManager.instance._strengthbar._reelFreeValue = 1;
+                GameManager.instance.fishCatched = true; 
+            }
+            else if(GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+            {
+                GameManager.instance.fishCatched = false;
+            }
+            if(_currentdir == eMoveDir.vertical)
+            {
+                GameManager.instance.fishCatched = false;
+            }
+        }
+        /// Fish Behaviour States
+        if (_check && mcurrentInputState != eInputState.eFreeState && Input.GetMouseButtonUp(0))
+        {
+            if (GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState)
+            {
+                if (GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+                {
+                    if (mfishCatched)
+                    {
+                        GameManager.instance._strengthbar._reelFreeValue = 10;
+                        GameManager.instance._strengthbar._fishForce = 0;
+                        mstoreIntialPos = new Vector3(transform.position.x, transform.position.y, transform.position.z + Random.Range(2f, 4f));
+                        ;
+                        if (mstoreIntialPos.z > 35)
+                        {
+                            mstoreIntialPos.z = 35;
+                        }
+                        mcurrentInputState = eInputState.eFreeState;
+                        if (GameManager.instance._currentState != GameManager.eMoveState.none)
+                        {
+                            mmove = false;
+                            GameManager.instance.fishCatched = true;
+                        }
+                        if (_currentdir == eMoveDir.vertical)
+                        {
+                            GameManager.instance.fishCatched = false;
+                        }
+                    }
+                }
+            }
+        }
+        if (_check && mcurrentInputState != eInputState.ePressAndStatic && Input.GetMouseButton(0) && GameManager.instance._moveThread && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+        {
+            mcurrentInputState = eInputState.ePressAndStatic;
+            mdelay = Time.time;
+            GameManager.instance.fishCatched = false;
+        }
+        if (_check && mcurrentInputState != eInputState.ePressAndRotate && Input.GetMouseButton(0) && !GameManager.instance._moveThread && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+        {
+            mstoreIntialPos = transform.position;
+            GameManager.instance._strengthbar._fishForce = 0;
+            mcurrentInputState = eInputState.ePressAndRotate;
+            GameManager.instance.fishCatched = false;
+        }
+
+        // This is for Fish Behaviour 
+        if (mcurrentFishState == eFishState.eFishCatched && mcurrentInputState == eInputState.eFreeState && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+        {
+            if (!mmove)
+            {
+                transform.position = new Vector3(mstartpos + Mathf.PingPong(Time.time * mfishShakeSpeed, 1), transform.position.y, Mathf.MoveTowards(transform.position.z, mstoreIntialPos.z, fishMovingSpeed * Time.deltaTime));
+            }
+            if (mstoreIntialPos.z - transform.position.z < 0.05f)
+            {
+                GameManager.instance._strengthbar._reelFreeValue = 0.1f;
+                mmove = true;
+            }
+            if (transform.position.z > _maxLimit)
+            {
+                ///this is for fish escaped
+               GameManager.instance._strengthbar.FishEscaped();
+               mcurrentInputState = eInputState.eClosedState;
+            }
+        }
+        if (mcurrentFishState == eFishState.eFishCatched && mcurrentInputState == eInputState.ePressAndStatic && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+        {
+            transform.position = new Vector3(mstartpos + Mathf.PingPong(Time.time * mfishPower, 0.2f), transform.position.y, transform.position.z);
+            
+            if(Time.time - mdelay > 0.1f)
+            {
+                mdelay = Time.time;
+            }
+            else
+            {
+                GameManager.instance._strengthbar._fishForce = Random.Range(-0.005f,0.005f);
+            }
+        }
+        if (mcurrentFishState == eFishState.eFishCatched && mcurrentInputState == eInputState.ePressAndRotate && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._strengthbar._currentFishLiveState != StrengthBar.eFishLiveState.diedState && GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+        {
+            transform.position = new Vector3(mstartpos + Mathf.PingPong(Time.time * 0.5f, 0.15f), transform.position.y, transform.position.z);
+        }
+        if (!moveLineBar && _check && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched && GameManager.instance._currentState == GameManager.eMoveState.none)
+        {
+            
+            if (Time.time - fishCatchedTime > _fishCatchedTime)
+            {
+                GameManager.instance._currentObjectState = GameManager.eObjectCatchState.eObjectCatched;  
+                GameManager.instance._strengthbar.mfishCatched = true;
+                GameManager.instance._strengthbar._startTime = Time.time;
+                if (GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+                {
+                    GameManager.instance._strengthbar.StoreObjectType(0);
+                }
+                else
+                {
+                    mObjectType = true;
+                    GameManager.instance._strengthbar.StoreObjectType(1);
+                }
+                GameManager.instance._strengthbar.ActiveLineBar();
+                moveLineBar = true;
+                mdispoint = GameManager.instance._disPoint;
+                mfishCatched = true;
+                _fishMomentdelay = Time.time;
+            }
+        }
+        /// This Motion Pulling and Changing Object Direction when away from it
+        if (GameManager.instance._currentState == GameManager.eMoveState.none && !monetimecheck && GameManager.instance._currentObjectState == GameManager.eObjectCatchState.eObjectCatched)
+        {
+            if (GameManager.instance._moveThread || !Input.GetMouseButton(0))
+            {
+                transform.position = Vector3.Lerp(transform.position, _target.position, 2 * Time.deltaTime);
+                if (_check && Vector3.Distance(transform.position, _target.position) < 1f)
+                {
+                    mcounter = 2;
+                    GameManager.instance._currentState = GameManager.eMoveState.moveVertical;
+                    mdispoint = GameManager.instance._disPoint;
+                    RopeScript._instances.ChangeSegMent();
+                    GameManager.instance._strengthbar.fishStrength = true;
+                    mcurrentFishState = eFishState.eFishCatched;
+                    mstartpos = transform.position.x;
+                    if (GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+                    {
+                        splashActive();
+                        GameManager.instance._rodMoment._momentStart = true;
+                        GameManager.instance._rodMoment._timeDelay = Time.time;
+                    }
+                }
+            }
+        }
+        /// This is for state Idle when pressing on screen
+        if (_check && GameManager.instance._currentObjectState == GameManager.eObjectCatchState.eObjectCatched && GameManager.instance._currentInputstate == GameManager.eInputState.enableState && rigidbody != null && Input.GetMouseButton(0) && !GameManager.instance._moveThread && GameManager.instance._bFishCatchState && !monetimecheck)
+        {
+            mCurrentPos.x = transform.position.x;
+            mFishMove = false;
+            if (!rigidbody.isKinematic)
+            {
+                rigidbody.isKinematic = true;
+            }
+            if (GameManager.instance._currentState == GameManager.eMoveState.none)
+            {
+                transform.position = Vector3.Lerp(transform.position, _target.position, 2 * Time.deltaTime);
+                if (_check && Vector3.Distance(transform.position, _target.position) < 1f)
+                {
+                }
+                {
+                    GameManager.instance._currentState = GameManager.eMoveState.moveVertical;
+                    mdispoint = GameManager.instance._disPoint;
+                    RopeScript._instances.ChangeSegMent();
+                    GameManager.instance._strengthbar.fishStrength = true;                                 
+                    mcurrentFishState = eFishState.eFishCatched;
+                    mstartpos = transform.position.x;
+                    if (GameManager.instance._currentObjectType == GameManager.eObjectType.eFishType)
+                    {                                
+                        splashActive();
+                        GameManager.instance._rodMoment._momentStart = true;
+                        GameManager.instance._rodMoment._timeDelay = Time.time;
+                    }
+                }
+            }
+            if (_check && GameManager.instance._currentState == GameManager.eMoveState.moveVertical && _currentdir != eMoveDir.vertical )
+            {
+                
+                if (!mObjectType)
+                {
+                    transform.position = Vector3.MoveTowards(transform.position, mdispoint.position, GameManager.instance.mSpeed * Time.deltaTime);
+                }
+                else
+                {
+                    transform.position = Vector3.MoveTowards(transform.position, mdispoint.position, GameManager.instance.mSpeed * Time.deltaTime);
+                }
+                if (Vector3.Distance(transform.position, mdispoint.position) < mdistancesZ - 0.7f)
+                {
+                    GameManager.instance._strengthbar.mfishCatched = false;
+                    GameManager.instance._strengthbar.mlength = 0;
+
+                   
+                    transform.position = new Vector3(transform.position.x, transform.position.y, mParrent.position.z);
+                    _currentdir = eMoveDir.vertical;
+                    GameManager.instance._strengthbar._currentLineStatus = StrengthBar.eLineStatus.defaultSt;
+                    GameManager.instance._strengthbar._fishStrength = 0;
+                    mcurrentFishState = eFishState.eFishNotCached;
+                    DestroySplash();
+                }
+            }
+            if (_check && _currentdir == eMoveDir.vertical && !monetimecheck )
+            {
+                transform.position = Vector3.MoveTowards(transform.position, mParrent.position, GameManager.instance.mSpeed * Time.deltaTime);
+                if (ThreadHandler.instance != null)
+                {
+                    if (FishHandler._instances != null && !FishHandler._instances.mMyFishTransform.active)
+                    {
+
+                        FishHandler._instances.mMyFishTransform.active = true;
+                        mfishdied = true;
+                        if (!mObjectType && GameManager.instance._obsticalType)
+                        {
+                            GameManager.instance._strengthbar.FishDied();
+                        }
+                    }
+
+                    ThreadHandler.instance._HookClone.transform.parent = transform;
+                    ThreadHandler.instance._HookClone.transform.position = transform.position;
+                    GameManager.instance._moveUp = true;                
+                    ObjectMoving._instances._currentUpstate = ObjectMoving.eMoveUpState.Upstate;
+                    ThreadHandler.instance._eThreadCurrentState = ThreadHandler._eThreadState.Idle;
+                }
+                if (Vector3.Distance(transform.position, mParrent.position) < 2f && !monetimeFish && !mObjectType && !GameManager.instance._obsticalType)
+                {
+                    GameManager.instance._strengthbar.FishDied();
+                    monetimeFish = true;                    
+                }
+                if (Vector3.Distance(transform.position, mParrent.position) < 1f)
+                {
+                    monetimecheck = true;
+                }
+
+            }
+        }
+        if (!mfishCatched && GameManager.instance._currentInputstate == GameManager.eInputState.enableState && rigidbody != null && Input.GetMouseButton(0) && !GameManager.instance._moveThread && GameManager.instance._bFishCatchState)
+        {
+            i = i + 1;
+            if (!rigidbody.isKinematic)
+            {
+                rigidbody.isKinematic = true;
+            }
+            if (GameManager.instance._currentState == GameManager.eMoveState.none)
+            {
+                transform.position = Vector3.Lerp(transform.position, _target.position, 2 * Time.deltaTime);
+                if (_check && Vector3.Distance(transform.position, _target.position) < 0.8f && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched)
+                {
+                    GameManager.instance._currentState = GameManager.eMoveState.moveVertical;
+                    mdispoint = GameManager.instance._disPoint;
+                    RopeScript._instances.ChangeSegMent();
+                }
+            }
+            if (_check && GameManager.instance._currentState == GameManager.eMoveState.moveVertical && _currentdir != eMoveDir.vertical && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched)
+            {
+                GameManager.instance._strengthbar._fishStrength = 0;
+                if (RopeScript._instances != null)
+                {
+                    GameManager.instance.FishNotCaught();
+                    GameManager.instance._currentInputstate = GameManager.eInputState.disablestate;
+                    RopeScript._instances.Destroy();
+                    EventManager.GameStartTrigger();
+                }
+                this.enabled = false;
+            }
+            if (_check && _currentdir == eMoveDir.vertical)
+            {
+                transform.position = Vector3.MoveTowards(transform.position, mParrent.position, 3 * Time.deltaTime);
+
+                if (Vector3.Distance(transform.position, mParrent.position) < 0.1f)
+                {
+
+                    if (RopeScript._instances != null)
+                    {
+                        GameManager.instance._currentInputstate = GameManager.eInputState.disablestate;
+                        RopeScript._instances.Destroy();
+                        EventManager.GameStartTrigger();
+                    }
+                    this.enabled = false;
+                }
+                
+            }
+        }
+    }
+
+    IEnumerator movestart()
+    {
+        yield return new WaitForSeconds(0.3f);
+
+        GameManager.instance._currentInputstate = GameManager.eInputState.enableState;
+        StickHandler.instance.EnableReel();
+    }
+    IEnumerator movestart1()
+    {
+        yield return new WaitForSeconds(1f);
+        rigidbody.isKinematic = true;
+    }
+
+    IEnumerator rigidbodyDisable()
+    {
+        yield return new WaitForSeconds(0.1f);
+        if(_check)
+        {
+            RopeScript._instances.EnableRope();
+            EventManager.Pause += new EventManager.GameEvent(Paused);
+
+	        EventManager.Resume += new EventManager.GameEvent(Resumes);
+        }
+        yield return new WaitForSeconds(0.8f);
+        rigidbody.isKinematic = true;
+    }
+    IEnumerator rigidbodyDisable1()
+    {
+        yield return new WaitForSeconds(1f);
+        rigidbody.isKinematic = true;
+    }
+
+    public void Paused()
+    {
+        PausedTime = Time.time;
+        this.enabled = false;
+    }
+
+    public void Resumes()
+    {
+        PausedTime = Time.time - PausedTime;
+        fishCatchedTime = fishCatchedTime + PausedTime;
+        this.enabled = true;
+    }
+
+    public void Destroy()
+    {
+        EventManager.Pause -= new EventManager.GameEvent(Paused);
+        EventManager.Resume -= new EventManager.GameEvent(Resumes);
+    }
+
+    public void splashActive()
+    {
+        _splash.transform.renderer.enabled = true;
+    }
+    public void DestroySplash()
+    {
+        if (_splash.transform.renderer.enabled)
+        {
+            Object.Destroy(_splash);
+        }
+    }
+}
