@@ -220,7 +220,7 @@ public class ThreadJointsHandler : MonoBehaviour {
                             mstoreIntialPos.z = 35;
                         }
                         mcurrentInputState = eInputState.eFreeState;
-                        if (GameManager.instance._currentState != GameManager.eMoveState.none)
+                        if (GameManager.instance._currentState != GameManager.eMoveState.moveHoriz)
                         {
                             mmove = false;
                             GameManager.instance.fishCatched = true;
@@ -283,7 +283,7 @@ public class ThreadJointsHandler : MonoBehaviour {
         {
             transform.position = new Vector3(mstartpos + Mathf.PingPong(Time.time * 0.5f, 0.15f), transform.position.y, transform.position.z);
         }
-        if (!moveLineBar && _check && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched && GameManager.instance._currentState == GameManager.eMoveState.none)
+        if (!moveLineBar && _check && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched && GameManager.instance._currentState == GameManager.eMoveState.moveHoriz)
         {
             
             if (Time.time - fishCatchedTime > _fishCatchedTime)
@@ -308,7 +308,7 @@ public class ThreadJointsHandler : MonoBehaviour {
             }
         }
         /// This Motion Pulling and Changing Object Direction when away from it
-        if (GameManager.instance._currentState == GameManager.eMoveState.none && !monetimecheck && GameManager.instance._currentObjectState == GameManager.eObjectCatchState.eObjectCatched)
+        if (GameManager.instance._currentState == GameManager.eMoveState.moveHoriz && !monetimecheck && GameManager.instance._currentObjectState == GameManager.eObjectCatchState.eObjectCatched)
         {
             if (GameManager.instance._moveThread || !Input.GetMouseButton(0))
             {
@@ -340,7 +340,7 @@ public class ThreadJointsHandler : MonoBehaviour {
             {
                 rigidbody.isKinematic = true;
             }
-            if (GameManager.instance._currentState == GameManager.eMoveState.none)
+            if (GameManager.instance._currentState == GameManager.eMoveState.moveHoriz)
             {
                 transform.position = Vector3.Lerp(transform.position, _target.position, 2 * Time.deltaTime);
                 if (_check && Vector3.Distance(transform.position, _target.position) < 1f)
@@ -427,7 +427,7 @@ public class ThreadJointsHandler : MonoBehaviour {
             {
                 rigidbody.isKinematic = true;
             }
-            if (GameManager.instance._currentState == GameManager.eMoveState.none)
+            if (GameManager.instance._currentState == GameManager.eMoveState.moveHoriz)
             {
                 transform.position = Vector3.Lerp(transform.position, _target.position, 2 * Time.deltaTime);
                 if (_check && Vector3.Distance(transform.position, _target.position) < 0.8f && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched)

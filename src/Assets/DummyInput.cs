@@ -164,7 +164,7 @@ public class DummyInput : MonoBehaviour
 				mstoreIntialPos.z = 35f;
 			}
 			mcurrentInputState = eInputState.eFreeState;
-			if (GameManager.instance._currentState != GameManager.eMoveState.eNone)
+			if (GameManager.instance._currentState != GameManager.eMoveState.moveHoriz)
 			{
 				mmove = false;
 				GameManager.instance.fishCatched = true;
@@ -229,7 +229,7 @@ public class DummyInput : MonoBehaviour
 			transform.position = new Vector3(mstartpos + Mathf.PingPong(Time.time * 0.5f, 0.15f), transform.position.y, transform.position.z);
 		}
 		
-		if (!moveLineBar && _check && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched && GameManager.instance._currentState == GameManager.eMoveState.eNone)
+		if (!moveLineBar && _check && GameManager.instance._currentObjectState != GameManager.eObjectCatchState.eObjectCatched && GameManager.instance._currentState == GameManager.eMoveState.moveHoriz)
 		{
 			if (Time.time - fishCatchedTime > _fishCatchedTime)
 			{
@@ -255,7 +255,7 @@ public class DummyInput : MonoBehaviour
 			}
 		}
 		
-		if (GameManager.instance._currentState == GameManager.eMoveState.eNone && !monetimecheck && GameManager.instance._currentObjectState == GameManager.eObjectCatchState.eObjectCatched)
+		if (GameManager.instance._currentState == GameManager.eMoveState.moveHoriz && !monetimecheck && GameManager.instance._currentObjectState == GameManager.eObjectCatchState.eObjectCatched)
 		{
 			
 			if (GameManager.instance._moveThread || !Input.GetMouseButton(0))
@@ -306,7 +306,7 @@ public class DummyInput : MonoBehaviour
 					{
 						rigidbody.isKinematic = true;
 					}
-					if (GameManager.instance._currentState == GameManager.eMoveState.eNone)
+					if (GameManager.instance._currentState == GameManager.eMoveState.moveHoriz)
 					{
 						
 						transform.position = Vector3.Lerp(transform.position, _target.position, 2f * Time.deltaTime);
@@ -405,7 +405,7 @@ public class DummyInput : MonoBehaviour
 					rigidbody.isKinematic = true;
 				}
 			
-				if (GameManager.instance._currentState == GameManager.eMoveState.eNone)
+				if (GameManager.instance._currentState == GameManager.eMoveState.moveHoriz)
 				{
 					
 					transform.position = Vector3.Lerp(transform.position, _target.position, 2f * Time.deltaTime);

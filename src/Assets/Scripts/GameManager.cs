@@ -322,6 +322,7 @@ public class GameManager : MonoBehaviour
 		_Stick.SetActive(true);
 		
 		DestroyGenerateThread ();
+		Reset();
 		
 		if (mSubscreenReference != null)
 		{
@@ -876,7 +877,7 @@ public class GameManager : MonoBehaviour
 		_StoredMAxFishWeight = _fishscriptvar._fishReferences.GetComponent<FishHandler>()._iMaxWat;
 		_TempObjectCatagory = _fishscriptvar._fishReferences.GetComponent<FishHandler>()._eCurrentObjectCatagory ;
 		
-		if ((_fishscriptvar._fishReferences.GetComponent<FishHandler>()._eCurrentObjectType == FishHandler._eCurrentObjectTypes.FishObject))
+		if ((_fishscriptvar._fishReferences.GetComponent<FishHandler>()._eCurrentObjectType == FishHandler._eObjectType.Fish))
 		{
 			if ( mObsticalType == false)
 			{

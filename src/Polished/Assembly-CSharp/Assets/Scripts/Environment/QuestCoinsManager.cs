@@ -60,8 +60,7 @@ public class QuestCoinsManager : MonoBehaviour {
 
 		if (mcurrentEniv <= _eniv.Length && pIquestNo <= _eniv [mcurrentEniv - 1]._awardedCoinsValue.Length) {
 			_currentCoinsAwardedCoinsValue=_eniv[mcurrentEniv-1]._awardedCoinsValue[pIquestNo-1];
-			int currenttotalCoins = PlayerPrefs.GetInt("TotalCoins");
-			PlayerPrefs.SetInt("TotalCoins",currenttotalCoins);
+			ScoreManager.Instance.AddCoins(_currentCoinsAwardedCoinsValue);
 			Instantiate(_awardedPopUp);
 		}
 	}

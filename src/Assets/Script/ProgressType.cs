@@ -1,0 +1,6 @@
+// Which way a progress bar fills.
+public enum ProgressType
+{
+	PROGRESS_INCREMENTAL,
+	PROGRESS_DECREMENTAL
+}

@@ -1,0 +1,7 @@
+// The tool box's tabs.
+public enum _eSelectedToolBox
+{
+	Bait,
+	Rod,
+	Reel
+}
