@@ -189,7 +189,7 @@ public class GamePlayer
 				{
 					Vector3 point = camera.WorldToScreenPoint(go.transform.position);
 					RaycastHit hit;
-					if (point.z > 0f && Physics.Raycast(camera.ScreenPointToRay(point), out hit, 100f) && hit.collider == go.collider)
+					if (OnScreen(point) && Physics.Raycast(camera.ScreenPointToRay(point), out hit, 100f) && hit.collider == go.collider)
 					{
 						pPoint = new Vector3(point.x, point.y, 0f);
 						return true;
@@ -229,7 +229,7 @@ public class GamePlayer
 		List<string> counts = new List<string>();
 		foreach (TextMesh count in UnityEngine.Object.FindObjectsOfType<TextMesh>())
 		{
-			if (InView(count.transform.position))
+			if (InView(count.transform.position, true))
 			{
 				counts.Add(count.name + " " + count.text);
 			}
@@ -237,6 +237,18 @@ public class GamePlayer
 		if (counts.Count > 0)
 		{
 			text.Append("  counts: " + string.Join(", ", counts.ToArray()) + "\n");
+		}
+		List<string> touchable = new List<string>();
+		foreach (Collider thing in UnityEngine.Object.FindObjectsOfType<Collider>())
+		{
+			if (thing.enabled && InView(thing.transform.position, false))
+			{
+				touchable.Add(thing.name);
+			}
+		}
+		if (touchable.Count > 0)
+		{
+			text.Append("  to touch: " + string.Join(", ", touchable.ToArray()) + "\n");
 		}
 		StrengthBar bars = GameManager.instance._strengthbar;
 		if (bars._lineBar.gameObject.activeInHierarchy)
@@ -295,17 +307,26 @@ public class GamePlayer
 		}
 	}
 
-	private static bool InView(Vector3 pPosition)
+	// Whether a camera shows this point (the main camera only counted when pbMainToo).
+	private static bool InView(Vector3 pPosition, bool pbMainToo)
 	{
 		foreach (Camera camera in Camera.allCameras)
 		{
-			Vector3 point = camera.WorldToScreenPoint(pPosition);
-			if (point.z > 0f && point.x >= 0f && point.x <= Screen.width && point.y >= 0f && point.y <= Screen.height)
+			if (!pbMainToo && camera == Camera.main)
+			{
+				continue;
+			}
+			if (OnScreen(camera.WorldToScreenPoint(pPosition)))
 			{
 				return true;
 			}
 		}
 		return false;
+	}
+
+	private static bool OnScreen(Vector3 pPoint)
+	{
+		return pPoint.z > 0f && pPoint.x >= 0f && pPoint.x <= Screen.width && pPoint.y >= 0f && pPoint.y <= Screen.height;
 	}
 
 	// The world: each shown object with a renderer, where it is, how it is turned, its texture.

@@ -29,7 +29,7 @@ public class Inputcontroll : MonoBehaviour
 	public GameObject _waterSplashAfterFishCatching;
 	
 	Vector3 vel1;
-	private bool mtarget;
+	private bool mtarget = true;
 	GameObject o1;
 	public Transform Projectile;
 	private Transform myTransform;
