@@ -9,6 +9,7 @@ public class Game
 {
 	public readonly GamePlayer Player = new GamePlayer();
 	public string Screen;
+	public string All;
 
 	// Starts the game past its loading screen; prefs are PlayerPrefs the player has from earlier runs.
 	public static Game Start(int seed = 0, Dictionary<string, int> prefs = null, string prefsFile = null)
@@ -32,11 +33,14 @@ public class Game
 		return game;
 	}
 
+	// Runs the commands and returns the last screen; All holds what each of them printed.
 	public string Do(params string[] commands)
 	{
+		All = "";
 		foreach (string command in commands)
 		{
 			Screen = Player.Execute(command);
+			All += Screen;
 			Assert.DoesNotContain("\n  ! ", "\n" + Screen);
 		}
 		return Screen;
