@@ -7,6 +7,7 @@ public static class Program
 	public static int Main(string[] args)
 	{
 		string prefsFile = "coolfishing.prefs";
+		UnityEngine.Random.seed = System.Environment.TickCount;
 		for (int i = 0; i + 1 < args.Length; i++)
 		{
 			if (args[i] == "--prefs")

@@ -19,21 +19,6 @@ namespace UnityEngine
 			set => objName = value;
 		}
 
-		public int GetInstanceID()
-		{
-			return instanceId;
-		}
-
-		internal int Id
-		{
-			get => instanceId;
-		}
-
-		public override string ToString()
-		{
-			return name + " (" + GetType().FullName + ")";
-		}
-
 		public override bool Equals(object other)
 		{
 			if (other == null)
@@ -90,20 +75,6 @@ namespace UnityEngine
 			UnityHost.QueueDestroy(obj, 0f);
 		}
 
-		public static void Destroy(Object obj, float t)
-		{
-			UnityHost.QueueDestroy(obj, t);
-		}
-
-		public static void DestroyImmediate(Object obj)
-		{
-			UnityHost.DestroyNow(obj);
-		}
-
-		public static void DontDestroyOnLoad(Object target)
-		{
-		}
-
 		public static Object Instantiate(Object original)
 		{
 			return UnityHost.Clone(original, false, Vector3.zero, Quaternion.identity);
@@ -112,12 +83,6 @@ namespace UnityEngine
 		public static Object Instantiate(Object original, Vector3 position, Quaternion rotation)
 		{
 			return UnityHost.Clone(original, true, position, rotation);
-		}
-
-		public static Object FindObjectOfType(Type type)
-		{
-			Object[] all = FindObjectsOfType(type);
-			return all.Length > 0 ? all[0] : null;
 		}
 
 		public static Object[] FindObjectsOfType(Type type)
@@ -157,10 +122,6 @@ namespace UnityEngine
 		bool selfActive = true;
 		Transform ownTransform;
 
-		public GameObject() : this("New Game Object")
-		{
-		}
-
 		public GameObject(string name)
 		{
 			this.name = name;
@@ -168,14 +129,6 @@ namespace UnityEngine
 			UnityHost.Register(this);
 			ownTransform = new Transform();
 			Attach(ownTransform);
-		}
-
-		public GameObject(string name, params Type[] components) : this(name)
-		{
-			foreach (Type t in components)
-			{
-				AddComponent(t);
-			}
 		}
 
 		internal void Attach(Component c)
@@ -276,25 +229,6 @@ namespace UnityEngine
 			return (T)GetComponent(typeof(T));
 		}
 
-		public T[] GetComponents<T>() where T : Component
-		{
-			List<T> list = new List<T>();
-			foreach (Component c in components)
-			{
-				if (!c.destroyed && c is T t)
-				{
-					list.Add(t);
-				}
-			}
-			return list.ToArray();
-		}
-
-		public T GetComponentInChildren<T>() where T : Component
-		{
-			T[] all = GetComponentsInChildren<T>(false);
-			return all.Length > 0 ? all[0] : null;
-		}
-
 		public T[] GetComponentsInChildren<T>() where T : Component
 		{
 			return GetComponentsInChildren<T>(false);
@@ -326,34 +260,11 @@ namespace UnityEngine
 			}
 		}
 
-		public void SendMessage(string methodName)
-		{
-			foreach (Component c in components.ToArray())
-			{
-				if (c is MonoBehaviour && !c.destroyed)
-				{
-					UnityHost.Send(c, methodName);
-				}
-			}
-		}
-
 		public static GameObject Find(string name)
 		{
 			foreach (GameObject go in UnityHost.Objects)
 			{
 				if (go.name == name && go.activeInHierarchy)
-				{
-					return go;
-				}
-			}
-			return null;
-		}
-
-		public static GameObject FindWithTag(string tag)
-		{
-			foreach (GameObject go in UnityHost.Objects)
-			{
-				if (go.tag == tag && go.activeInHierarchy)
 				{
 					return go;
 				}
@@ -369,7 +280,6 @@ namespace UnityEngine
 		public GUITexture guiTexture => GetComponent<GUITexture>();
 		public Animation animation => GetComponent<Animation>();
 		public ParticleSystem particleSystem => GetComponent<ParticleSystem>();
-		public AudioSource audio => GetComponent<AudioSource>();
 	}
 
 	public class Component : Object
@@ -398,24 +308,16 @@ namespace UnityEngine
 			set => owner.active = value;
 		}
 
-		public bool CompareTag(string t) => owner.tag == t;
-		public Component GetComponent(Type type) => owner.GetComponent(type);
 		public T GetComponent<T>() where T : Component => owner.GetComponent<T>();
-		public T[] GetComponents<T>() where T : Component => owner.GetComponents<T>();
-		public T GetComponentInChildren<T>() where T : Component => owner.GetComponentInChildren<T>();
-		public T[] GetComponentsInChildren<T>() where T : Component => owner.GetComponentsInChildren<T>();
 		public T[] GetComponentsInChildren<T>(bool includeInactive) where T : Component => owner.GetComponentsInChildren<T>(includeInactive);
-		public void SendMessage(string methodName) => owner.SendMessage(methodName);
 
 		public Rigidbody rigidbody => owner.rigidbody;
-		public Collider collider => owner.collider;
 		public Renderer renderer => owner.renderer;
 		public Camera camera => owner.camera;
 		public GUIText guiText => owner.guiText;
 		public GUITexture guiTexture => owner.guiTexture;
 		public Animation animation => owner.animation;
 		public ParticleSystem particleSystem => owner.particleSystem;
-		public AudioSource audio => owner.audio;
 
 		internal virtual void EngineActivated()
 		{
@@ -470,29 +372,9 @@ namespace UnityEngine
 			UnityHost.StopRoutines(this, methodName, false);
 		}
 
-		public void StopAllCoroutines()
-		{
-			UnityHost.StopRoutines(this, null, false);
-		}
-
 		public void Invoke(string methodName, float time)
 		{
 			UnityHost.AddInvoke(this, methodName, time);
-		}
-
-		public void CancelInvoke()
-		{
-			UnityHost.StopRoutines(this, null, true);
-		}
-
-		public void CancelInvoke(string methodName)
-		{
-			UnityHost.StopRoutines(this, methodName, true);
-		}
-
-		public bool IsInvoking(string methodName)
-		{
-			return UnityHost.IsInvoking(this, methodName);
 		}
 
 		public static void print(object message)
@@ -507,7 +389,7 @@ namespace UnityEngine
 		Self
 	}
 
-	public class Transform : Component, IEnumerable
+	public class Transform : Component
 	{
 		internal Transform parentTransform;
 		internal readonly List<Transform> children = new List<Transform>();
@@ -578,19 +460,6 @@ namespace UnityEngine
 			p.children.Add(this);
 		}
 
-		public Transform root
-		{
-			get
-			{
-				Transform t = this;
-				while (t.parentTransform != null)
-				{
-					t = t.parentTransform;
-				}
-				return t;
-			}
-		}
-
 		public int childCount => children.Count;
 
 		public Transform GetChild(int index)
@@ -598,27 +467,11 @@ namespace UnityEngine
 			return children[index];
 		}
 
-		public IEnumerator GetEnumerator()
-		{
-			return children.ToArray().GetEnumerator();
-		}
-
-		public void DetachChildren()
-		{
-			foreach (Transform c in children.ToArray())
-			{
-				c.parent = null;
-			}
-		}
-
 		public Vector3 forward
 		{
 			get => rotation * Vector3.forward;
 			set => rotation = Quaternion.LookRotation(value);
 		}
-
-		public Vector3 right => rotation * Vector3.right;
-		public Vector3 up => rotation * Vector3.up;
 
 		public void LookAt(Vector3 worldPosition)
 		{
@@ -632,11 +485,6 @@ namespace UnityEngine
 			{
 				rotation = Quaternion.LookRotation(d, worldUp);
 			}
-		}
-
-		public void LookAt(Transform target)
-		{
-			LookAt(target.position, Vector3.up);
 		}
 
 		public void Rotate(Vector3 eulerAngles)
@@ -662,11 +510,6 @@ namespace UnityEngine
 			Rotate(new Vector3(xAngle, yAngle, zAngle), Space.Self);
 		}
 
-		public void Rotate(float xAngle, float yAngle, float zAngle, Space relativeTo)
-		{
-			Rotate(new Vector3(xAngle, yAngle, zAngle), relativeTo);
-		}
-
 		public void Translate(Vector3 translation)
 		{
 			Translate(translation, Space.Self);
@@ -682,11 +525,6 @@ namespace UnityEngine
 			Translate(new Vector3(x, y, z), Space.Self);
 		}
 
-		public void Translate(float x, float y, float z, Space relativeTo)
-		{
-			Translate(new Vector3(x, y, z), relativeTo);
-		}
-
 		public Vector3 TransformPoint(Vector3 p)
 		{
 			Vector3 local = localPos + localRot * Vector3.Scale(localScl, p);
@@ -699,16 +537,6 @@ namespace UnityEngine
 			Vector3 v = Quaternion.Inverse(localRot) * (local - localPos);
 			return new Vector3(v.x / localScl.x, v.y / localScl.y, v.z / localScl.z);
 		}
-
-		public Vector3 TransformDirection(Vector3 d)
-		{
-			return rotation * d;
-		}
-
-		public Vector3 InverseTransformDirection(Vector3 d)
-		{
-			return Quaternion.Inverse(rotation) * d;
-		}
 	}
 
 	[AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
@@ -719,19 +547,6 @@ namespace UnityEngine
 		public RequireComponent(Type requiredComponent)
 		{
 			m_Type0 = requiredComponent;
-		}
-
-		public RequireComponent(Type requiredComponent, Type requiredComponent2)
-		{
-			m_Type0 = requiredComponent;
-			m_Type1 = requiredComponent2;
-		}
-
-		public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3)
-		{
-			m_Type0 = requiredComponent;
-			m_Type1 = requiredComponent2;
-			m_Type2 = requiredComponent3;
 		}
 	}
 
@@ -754,22 +569,6 @@ namespace UnityEngine
 	[AttributeUsage(AttributeTargets.Field)]
 	public sealed class SerializeField : Attribute
 	{
-	}
-
-	[AttributeUsage(AttributeTargets.Field)]
-	public sealed class HideInInspector : Attribute
-	{
-	}
-
-	[AttributeUsage(AttributeTargets.Class)]
-	public sealed class AddComponentMenu : Attribute
-	{
-		public readonly string componentMenu;
-
-		public AddComponentMenu(string menuName)
-		{
-			componentMenu = menuName;
-		}
 	}
 }
 

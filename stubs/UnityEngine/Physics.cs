@@ -6,69 +6,22 @@ namespace UnityEngine
 	[Flags]
 	public enum RigidbodyConstraints
 	{
-		None = 0,
-		FreezePositionX = 2,
-		FreezePositionY = 4,
-		FreezePositionZ = 8,
-		FreezeRotationX = 16,
-		FreezeRotationY = 32,
-		FreezeRotationZ = 64,
-		FreezePosition = 14,
-		FreezeRotation = 112,
-		FreezeAll = 126
+		None = 0
 	}
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity { get; set; }
-		public Vector3 angularVelocity { get; set; }
 		public float drag { get; set; }
-		public float angularDrag { get; set; } = 0.05f;
 		public float mass { get; set; } = 1f;
 		public bool isKinematic { get; set; }
 		public bool useGravity { get; set; } = true;
 		public RigidbodyConstraints constraints { get; set; }
-
-		public Vector3 position
-		{
-			get => transform.position;
-			set => transform.position = value;
-		}
-
-		public Quaternion rotation
-		{
-			get => transform.rotation;
-			set => transform.rotation = value;
-		}
-
-		public void AddForce(Vector3 force)
-		{
-			velocity += force / mass * Time.fixedDeltaTime;
-		}
 	}
 
 	public class Collider : Component
 	{
 		public bool enabled { get; set; } = true;
-		public bool isTrigger { get; set; }
-		public PhysicMaterial material { get; set; }
-		public PhysicMaterial sharedMaterial { get => material; set => material = value; }
-
-		public Rigidbody attachedRigidbody
-		{
-			get
-			{
-				for (Transform t = transform; t != null; t = t.parentTransform)
-				{
-					Rigidbody rb = t.owner.rigidbody;
-					if (rb != null)
-					{
-						return rb;
-					}
-				}
-				return null;
-			}
-		}
 
 		internal virtual bool Intersect(Ray ray, out float distance, out Vector3 normal)
 		{
@@ -179,17 +132,11 @@ namespace UnityEngine
 				}
 			}
 		}
-
-		public Vector3 anchor { get; set; }
-		public Vector3 axis { get; set; } = Vector3.right;
-		public Vector3 connectedAnchor { get; set; }
-		public float breakForce { get; set; } = Mathf.Infinity;
-		public float breakTorque { get; set; } = Mathf.Infinity;
 	}
 
 	public struct SoftJointLimit
 	{
-		public float limit, spring, damper, bounciness;
+		public float limit;
 	}
 
 	public class CharacterJoint : Joint
@@ -198,32 +145,19 @@ namespace UnityEngine
 		public SoftJointLimit lowTwistLimit { get; set; }
 		public SoftJointLimit highTwistLimit { get; set; }
 		public SoftJointLimit swing1Limit { get; set; }
-		public SoftJointLimit swing2Limit { get; set; }
 	}
 
 	public class PhysicMaterial : Object
 	{
-		public PhysicMaterial()
-		{
-		}
-
 		public PhysicMaterial(string name)
 		{
 			this.name = name;
 		}
-
-		public float dynamicFriction { get; set; } = 0.6f;
-		public float staticFriction { get; set; } = 0.6f;
-		public float bounciness { get; set; }
 	}
 
 	public class Collision
 	{
 		public Collider collider { get; set; }
-		public Vector3 relativeVelocity { get; set; }
-		public Rigidbody rigidbody => collider == null ? null : collider.attachedRigidbody;
-		public Transform transform => collider == null ? null : collider.transform;
-		public GameObject gameObject => collider == null ? null : collider.gameObject;
 	}
 
 	public struct RaycastHit
@@ -233,30 +167,18 @@ namespace UnityEngine
 		public float distance { get; set; }
 		public Collider collider { get; set; }
 		public Transform transform => collider == null ? null : collider.transform;
-		public Rigidbody rigidbody => collider == null ? null : collider.attachedRigidbody;
 	}
 
 	public static class Physics
 	{
 		public const int IgnoreRaycastLayer = 1 << 2;
 		public const int DefaultRaycastLayers = ~IgnoreRaycastLayer;
-		public const int AllLayers = -1;
 
 		public static Vector3 gravity { get; set; } = new Vector3(0f, -9.81f, 0f);
-
-		public static bool Raycast(Ray ray, out RaycastHit hitInfo)
-		{
-			return Raycast(ray, out hitInfo, Mathf.Infinity, DefaultRaycastLayers);
-		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance)
 		{
 			return Raycast(ray, out hitInfo, distance, DefaultRaycastLayers);
-		}
-
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float distance)
-		{
-			return Raycast(new Ray(origin, direction), out hitInfo, distance, DefaultRaycastLayers);
 		}
 
 		public static bool Raycast(Ray ray, out RaycastHit hitInfo, float distance, int layerMask)

@@ -4,28 +4,14 @@ using System.Collections.Generic;
 
 namespace UnityEngine
 {
-	public enum CameraClearFlags
-	{
-		Skybox = 1,
-		SolidColor = 2,
-		Depth = 3,
-		Nothing = 4
-	}
-
 	public class Camera : Behaviour
 	{
 		public float fieldOfView { get; set; } = 60f;
-		public float nearClipPlane { get; set; } = 0.3f;
-		public float farClipPlane { get; set; } = 1000f;
 		public float depth { get; set; }
 		public int cullingMask { get; set; } = -1;
 		public bool orthographic { get; set; }
 		public float orthographicSize { get; set; } = 5f;
-		public Color backgroundColor { get; set; } = new Color(0.19f, 0.3f, 0.47f, 0f);
-		public CameraClearFlags clearFlags { get; set; } = CameraClearFlags.Skybox;
 		public float aspect => (float)Screen.width / Screen.height;
-		public int pixelWidth => Screen.width;
-		public int pixelHeight => Screen.height;
 
 		public static Camera main
 		{
@@ -114,10 +100,6 @@ namespace UnityEngine
 
 	public class Texture2D : Texture
 	{
-		public Texture2D()
-		{
-		}
-
 		public Texture2D(int width, int height)
 		{
 			this.width = width;
@@ -182,20 +164,12 @@ namespace UnityEngine
 
 		public Shader shader { get; set; }
 		public Texture mainTexture { get => GetTexture("_MainTex"); set => SetTexture("_MainTex", value); }
-		public Vector2 mainTextureOffset { get => GetTextureOffset("_MainTex"); set => SetTextureOffset("_MainTex", value); }
-		public Vector2 mainTextureScale { get => GetTextureScale("_MainTex"); set => SetTextureScale("_MainTex", value); }
-		public Color color { get => GetColor("_Color"); set => SetColor("_Color", value); }
 
 		public void SetColor(string propertyName, Color value) => colors[propertyName] = value;
-		public Color GetColor(string propertyName) => colors.TryGetValue(propertyName, out Color c) ? c : Color.white;
 		public void SetFloat(string propertyName, float value) => floats[propertyName] = value;
-		public float GetFloat(string propertyName) => floats.TryGetValue(propertyName, out float f) ? f : 0f;
 		public void SetTexture(string propertyName, Texture value) => textures[propertyName] = value;
 		public Texture GetTexture(string propertyName) => textures.TryGetValue(propertyName, out Texture t) ? t : null;
 		public void SetTextureOffset(string propertyName, Vector2 offset) => offsets[propertyName] = offset;
-		public Vector2 GetTextureOffset(string propertyName) => offsets.TryGetValue(propertyName, out Vector2 v) ? v : Vector2.zero;
-		public void SetTextureScale(string propertyName, Vector2 scale) => scales[propertyName] = scale;
-		public Vector2 GetTextureScale(string propertyName) => scales.TryGetValue(propertyName, out Vector2 v) ? v : Vector2.one;
 	}
 
 	public class Renderer : Component
@@ -204,7 +178,6 @@ namespace UnityEngine
 		[NonSerialized] HashSet<Material> own = new HashSet<Material>();
 
 		public bool enabled { get; set; } = true;
-		public bool isVisible => enabled && owner.activeInHierarchy;
 
 		Material Instance(int i)
 		{
@@ -248,12 +221,6 @@ namespace UnityEngine
 			}
 		}
 
-		public Material[] sharedMaterials
-		{
-			get => (Material[])slots.Clone();
-			set => slots = (Material[])value.Clone();
-		}
-
 		public Material[] materials
 		{
 			get
@@ -283,12 +250,10 @@ namespace UnityEngine
 	{
 		Vector3[] points = new Vector3[0];
 
-		public bool useWorldSpace { get; set; } = true;
 		public float startWidth { get; private set; } = 1f;
 		public float endWidth { get; private set; } = 1f;
 		public Color startColor { get; private set; } = Color.white;
 		public Color endColor { get; private set; } = Color.white;
-		public int positionCount => points.Length;
 
 		public void SetWidth(float start, float end)
 		{
@@ -314,19 +279,11 @@ namespace UnityEngine
 				points[index] = position;
 			}
 		}
-
-		public Vector3 GetPosition(int index)
-		{
-			return points[index];
-		}
 	}
 
 	public class TextMesh : Component
 	{
 		public string text { get; set; } = "";
-		public int fontSize { get; set; }
-		public Color color { get; set; } = Color.white;
-		public float characterSize { get; set; } = 1f;
 	}
 
 	public class GUIElement : Behaviour
@@ -339,11 +296,6 @@ namespace UnityEngine
 			}
 			Rect r = GetScreenRect();
 			return screenPosition.x >= r.xMin && screenPosition.x <= r.xMax && screenPosition.y >= r.yMin && screenPosition.y <= r.yMax;
-		}
-
-		public bool HitTest(Vector3 screenPosition, Camera camera)
-		{
-			return HitTest(screenPosition);
 		}
 
 		public virtual Rect GetScreenRect()
@@ -371,7 +323,6 @@ namespace UnityEngine
 	{
 		public string text { get; set; } = "";
 		public int fontSize { get; set; }
-		public Color color { get; set; } = Color.white;
 		public Vector2 pixelOffset { get; set; }
 
 		public override Rect GetScreenRect()
@@ -385,14 +336,8 @@ namespace UnityEngine
 	public static class GUI
 	{
 		public static Matrix4x4 matrix { get; set; } = Matrix4x4.identity;
-		public static Color color { get; set; } = Color.white;
-		public static int depth { get; set; }
 
 		public static void DrawTexture(Rect position, Texture image)
-		{
-		}
-
-		public static void Label(Rect position, string text)
 		{
 		}
 	}
@@ -409,15 +354,12 @@ namespace UnityEngine
 
 	public class AnimationClip : Object
 	{
-		public float length { get; set; } = 1f;
 	}
 
 	public class AnimationState
 	{
 		public string name { get; set; }
 		public float speed { get; set; } = 1f;
-		public bool enabled { get; set; }
-		public float time { get; set; }
 	}
 
 	public class Animation : Behaviour
@@ -425,7 +367,6 @@ namespace UnityEngine
 		[NonSerialized] Dictionary<string, AnimationState> states;
 
 		public AnimationClip clip { get; set; }
-		public bool isPlaying { get; private set; }
 
 		public AnimationState this[string name]
 		{
@@ -442,31 +383,6 @@ namespace UnityEngine
 					states[name] = s;
 				}
 				return s;
-			}
-		}
-
-		public bool Play()
-		{
-			isPlaying = true;
-			return true;
-		}
-
-		public bool Play(string animation)
-		{
-			this[animation].enabled = true;
-			isPlaying = true;
-			return true;
-		}
-
-		public void Stop()
-		{
-			isPlaying = false;
-			if (states != null)
-			{
-				foreach (AnimationState s in states.Values)
-				{
-					s.enabled = false;
-				}
 			}
 		}
 	}
@@ -494,16 +410,6 @@ namespace UnityEngine
 			startTime = Time.now;
 		}
 
-		public void Stop()
-		{
-			isPlaying = false;
-		}
-
-		public bool IsAlive()
-		{
-			return IsAlive(true);
-		}
-
 		public bool IsAlive(bool withChildren)
 		{
 			return (loop && isPlaying) || Time.now - startTime < duration;
@@ -515,7 +421,6 @@ namespace UnityEngine
 		public int samples { get; set; }
 		public int channels { get; set; } = 1;
 		public int frequency { get; set; } = 44100;
-		public float length => frequency > 0 ? (float)samples / frequency : 0f;
 
 		public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool _3D, bool stream)
 		{
@@ -532,9 +437,7 @@ namespace UnityEngine
 	{
 		public AudioClip clip { get; set; }
 		public float volume { get; set; } = 1f;
-		public float pitch { get; set; } = 1f;
 		public bool loop { get; set; }
-		public bool mute { get; set; }
 		public bool playOnAwake { get; set; }
 		public bool isPlaying { get; private set; }
 
@@ -566,17 +469,7 @@ namespace UnityEngine
 			isPlaying = false;
 		}
 
-		public void Pause()
-		{
-			isPlaying = false;
-		}
-
 		public void PlayOneShot(AudioClip clip)
-		{
-			UnityHost.WriteLog("sound: " + ClipName(clip));
-		}
-
-		public void PlayOneShot(AudioClip clip, float volumeScale)
 		{
 			UnityHost.WriteLog("sound: " + ClipName(clip));
 		}

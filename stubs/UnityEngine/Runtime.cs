@@ -31,7 +31,6 @@ namespace UnityEngine
 		internal static long totalFrames;
 
 		public static IReadOnlyList<GameObject> Objects => objects;
-		public static bool SceneRunning => running;
 		internal static List<Component> Components => comps;
 
 		public static void WriteLog(string line)
@@ -122,12 +121,6 @@ namespace UnityEngine
 			prefabs.Add(go);
 		}
 
-		public static void SetScreen(int width, int height)
-		{
-			Screen.w = width;
-			Screen.h = height;
-		}
-
 		public static void SetMouse(Vector3 position, bool held)
 		{
 			Input.pendingPos = position;
@@ -137,15 +130,6 @@ namespace UnityEngine
 		public static void PressKey(KeyCode key)
 		{
 			Input.pendingKeys.Add(key);
-		}
-
-		public static void Run(float seconds)
-		{
-			int n = (int)Math.Ceiling(seconds / FrameTime - 1e-4);
-			for (int i = 0; i < n; i++)
-			{
-				Step();
-			}
 		}
 
 		public static void Step()
@@ -780,18 +764,6 @@ namespace UnityEngine
 			routines.Add(co);
 		}
 
-		internal static bool IsInvoking(MonoBehaviour owner, string name)
-		{
-			foreach (Coroutine co in routines)
-			{
-				if (!co.done && ReferenceEquals(co.owner, owner) && co.invokeMethod != null && co.name == name)
-				{
-					return true;
-				}
-			}
-			return false;
-		}
-
 		// ---- PlayerPrefs file ----
 
 		public static void LoadPlayerPrefs()
@@ -882,10 +854,6 @@ namespace UnityEngine
 	{
 	}
 
-	public sealed class WaitForFixedUpdate : YieldInstruction
-	{
-	}
-
 	public sealed class Coroutine : YieldInstruction
 	{
 		internal MonoBehaviour owner;
@@ -909,11 +877,9 @@ namespace UnityEngine
 
 		public static float time => (float)now;
 		public static float deltaTime => delta;
-		public static float fixedTime => (float)fixedNow;
 		public static float fixedDeltaTime { get; set; } = 0.02f;
 		public static float timeScale { get; set; } = 1f;
 		public static int frameCount { get; internal set; }
-		public static float realtimeSinceStartup => UnityHost.totalFrames * UnityHost.FrameTime;
 
 		internal static void Reset()
 		{
@@ -927,16 +893,8 @@ namespace UnityEngine
 
 	public enum KeyCode
 	{
-		None = 0,
-		Backspace = 8,
-		Tab = 9,
-		Return = 13,
 		Escape = 27,
-		Space = 32,
-		A = 97, B, C, D, E, F, G, H, I, J, K, L, M, N, O, P, Q, R, S, T, U, V, W, X, Y, Z,
-		Menu = 319,
-		Mouse0 = 323,
-		Mouse1 = 324
+		Mouse0 = 323
 	}
 
 	public static class Input
@@ -948,16 +906,11 @@ namespace UnityEngine
 
 		public static Vector3 mousePosition => pos;
 		public static bool multiTouchEnabled { get; set; } = true;
-		public static bool anyKey => held || keysNow.Count > 0;
-		public static bool anyKeyDown => down || keysNow.Count > 0;
-		public static int touchCount => 0;
 
 		public static bool GetMouseButton(int button) => button == 0 && held;
 		public static bool GetMouseButtonDown(int button) => button == 0 && down;
 		public static bool GetMouseButtonUp(int button) => button == 0 && up;
-		public static bool GetKey(KeyCode key) => keysNow.Contains(key) || (key == KeyCode.Mouse0 && held);
 		public static bool GetKeyDown(KeyCode key) => keysNow.Contains(key) || (key == KeyCode.Mouse0 && down);
-		public static bool GetKeyUp(KeyCode key) => keysUp.Contains(key) || (key == KeyCode.Mouse0 && up);
 
 		internal static void BeginFrame()
 		{
@@ -991,7 +944,6 @@ namespace UnityEngine
 	public static class Application
 	{
 		public static bool isEditor => false;
-		public static bool isPlaying => true;
 		public static int targetFrameRate { get; set; } = -1;
 
 		public static void Quit()
@@ -1006,21 +958,6 @@ namespace UnityEngine
 		{
 			UnityHost.DebugLine(message == null ? "Null" : message.ToString());
 		}
-
-		public static void LogWarning(object message)
-		{
-			UnityHost.DebugLine("Warning: " + message);
-		}
-
-		public static void LogError(object message)
-		{
-			UnityHost.DebugLine("Error: " + message);
-		}
-
-		public static void LogException(Exception exception)
-		{
-			UnityHost.DebugLine("Exception: " + exception);
-		}
 	}
 
 	public static class PlayerPrefs
@@ -1033,11 +970,6 @@ namespace UnityEngine
 		public static float GetFloat(string key) => GetFloat(key, 0f);
 		public static float GetFloat(string key, float defaultValue) => values.TryGetValue(key, out object v) && v is float f ? f : defaultValue;
 		public static void SetFloat(string key, float value) => values[key] = value;
-		public static string GetString(string key) => GetString(key, "");
-		public static string GetString(string key, string defaultValue) => values.TryGetValue(key, out object v) && v is string s ? s : defaultValue;
-		public static void SetString(string key, string value) => values[key] = value;
-		public static bool HasKey(string key) => values.ContainsKey(key);
-		public static void DeleteKey(string key) => values.Remove(key);
 		public static void DeleteAll() => values.Clear();
 		public static void Save() => UnityHost.SavePlayerPrefs();
 	}
