@@ -146,14 +146,12 @@ public static partial class GameScene
 	{
 		ToolBoxGuiItemManager screen = NewScreen<ToolBoxGuiItemManager>("ToolBoxScreen");
 		GameObject go = screen.gameObject;
-		string[] rods = { "Bamboo Rod", "Fibre Rod", "Carbon Rod", "Telescopic Rod", "Surf Rod", "Pro Rod" };
-		string[] reels = { "Basic Reel", "Spin Reel", "Bait Reel", "Fly Reel", "Trolling Reel", "Pro Reel" };
 		string[] baits = { "Worm", "Cricket", "Minnow", "Spinner", "Jig", "Squid" };
-		screen._RodNameArray = rods;
-		screen._ReelNameArray = reels;
+		screen._RodNameArray = Rods;
+		screen._ReelNameArray = Reels;
 		screen._BaitNameArray = baits;
-		screen._RodTextures = Textures(rods);
-		screen._ReelTextures = Textures(reels);
+		screen._RodTextures = Textures(Rods);
+		screen._ReelTextures = Textures(Reels);
 		screen._BaitTextures = Textures(baits);
 		screen._BaitButtonNormalTexture = Tex("bait tab");
 		screen._BaitButtonSelectedTexture = Tex("bait tab selected");

@@ -12,6 +12,9 @@ public static partial class GameScene
 	static readonly Vector3 PullPoint = new Vector3(-1.84f, -6f, 0f);
 	static readonly Vector3 ThrowPoint = new Vector3(-1.84f, 2.906912f, -0.7861195f);
 	static readonly Vector3 ReelPosition = new Vector3(0.8f, 0.5f, -5f);
+	// The tool box's rods and reels, in the order of PlayerPrefs RodObjectState0.. / ReelObjectState0..
+	static readonly string[] Rods = { "Bamboo Rod", "Fibre Rod", "Carbon Rod", "Telescopic Rod", "Surf Rod", "Pro Rod" };
+	static readonly string[] Reels = { "Basic Reel", "Spin Reel", "Bait Reel", "Fly Reel", "Trolling Reel", "Pro Reel" };
 
 	static Dictionary<string, Texture2D> sTextures = new Dictionary<string, Texture2D>();
 	static GameObject sTrophyScreen;
@@ -189,10 +192,8 @@ public static partial class GameScene
 		game._iEnviromentUnlockCost = new int[] { 0, 100, 250, 150, 200, 300, 400, 500, 600 };
 
 		// the rod, its tip and the reel
-		string[] rods = { "Bamboo Rod", "Fibre Rod", "Carbon Rod", "Telescopic Rod", "Surf Rod", "Pro Rod" };
-		string[] reels = { "Basic Reel", "Spin Reel", "Bait Reel", "Fly Reel", "Trolling Reel", "Pro Reel" };
-		game._RodTextures = Textures(rods);
-		game._ReelTextures = Textures(reels);
+		game._RodTextures = Textures(Rods);
+		game._ReelTextures = Textures(Reels);
 		GameObject rod = Model("FishingRod", null, new Vector3(-1.84f, 1.5f, -2f), "Bamboo Rod");
 		rod.AddComponent<StickHandler>();
 		game._rodMoment = rod.AddComponent<RodMoment>();
