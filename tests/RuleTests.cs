@@ -102,6 +102,8 @@ public class PurchaseRules
 		Assert.Contains("> store: InAppNonConsumable 1: paid", screen);
 		Assert.Contains("Removeadds (disabled)", screen);
 		Assert.Equal(1, PlayerPrefs.GetInt("RemoveAdd"));
+		game.Do("tap GoFishing", "back");
+		Assert.DoesNotContain("> ad:", game.All);
 	}
 
 	[Fact]

@@ -25,8 +25,14 @@ public class ExternalInterfaceHandler : MonoBehaviour
 	}
 
 	// Hands the request to the native side; its answer ("true" or "false") goes to the callback.
+	// Once the ads are removed (PlayerPrefs "RemoveAdd" = 1) no ad is asked for.
 	public void SendRequest(eEXTERNAL_REQ_TYPE peReqType, string psData, ReceivedCallBack pCallBack)
 	{
+		if (PlayerPrefs.GetInt("RemoveAdd") == 1 && (peReqType == eEXTERNAL_REQ_TYPE.Show_FullScreen_Ads
+			|| peReqType == eEXTERNAL_REQ_TYPE.Show_Banner_Top_Ads || peReqType == eEXTERNAL_REQ_TYPE.Show_Banner_Bottom_Ads))
+		{
+			return;
+		}
 		string sStatus = NativeInterface.Request(peReqType.ToString(), psData);
 		if (pCallBack != null)
 		{
