@@ -201,7 +201,7 @@ public static partial class GameScene
 	}
 
 	// The camera over the trophies, browsed left and right a page at a time.
-	static GameObject TrophyCamera()
+	static GameObject TrophyCamera(GameObject pTrophyScreen)
 	{
 		GameObject camera = Obj("CollectionCam1", null, 0f, -80f, -12f);
 		camera.AddComponent<Camera>().depth = 1f;
@@ -211,7 +211,7 @@ public static partial class GameScene
 		browse._leftButton.transform.position = new Vector3(0.1f, 0.5f, 0f);
 		browse._rightButton = Image(camera, "RightButton", 0f, 0f, 60f, 60f, "right");
 		browse._rightButton.transform.position = new Vector3(0.9f, 0.5f, 0f);
-		browse._TrophyScene = sTrophyScreen;
+		browse._TrophyScene = pTrophyScreen;
 		browse._fishLimit = 18;
 		browse._space = 15f;
 		return Prefab(camera);

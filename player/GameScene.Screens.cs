@@ -1,4 +1,5 @@
 using UnityEngine;
+using System.Collections.Generic;
 
 // The screens of the game: one prefab for each name passed to ScreenManager.LoadScreen, with the
 // buttons and texts each screen script tests by name or is handed in its fields.
@@ -6,15 +7,32 @@ public static partial class GameScene
 {
 	static GameObject[] MainScreens()
 	{
-		sTrophyScreen = TrophyScreen();
-		sCollectionScreen = CollectionScreen();
 		return new GameObject[]
 		{
 			LoadingScreen(), MainMenuScreen(), TutorialScreen(), SettingScreen(), EnviromentSelectionScreen(),
 			GamePlayScreen(), PauseScreen(), ToolBoxScreen(), CoinStoreScreen("CoinStoreScreen", false),
 			CoinStoreScreen("CoinStoreScreen1", true), QuestScreen(), EmptyScreen(), CollectionAndTrophiesScreen(),
-			GameOverScreen(), GameOverCollectionScreen(), sTrophyScreen, sCollectionScreen
+			GameOverScreen(), GameOverCollectionScreen(), MenuTrophyScreen(), MenuCollectionScreen()
 		};
+	}
+
+	// Opened from the main menu, the trophies and the collection hold what they show, and it leaves with them.
+	static GameObject MenuTrophyScreen()
+	{
+		GameObject screen = TrophyScreen();
+		TrophyFish().transform.parent = screen.transform;
+		TrophyCamera(screen).transform.parent = screen.transform;
+		return Prefab(screen);
+	}
+
+	static GameObject MenuCollectionScreen()
+	{
+		GameObject screen = CollectionScreen();
+		CollectionItems().transform.parent = screen.transform;
+		GameObject camera = CollectionCamera();
+		camera.name = "CollectionCam2(Clone)";
+		camera.transform.parent = screen.transform;
+		return Prefab(screen);
 	}
 
 	static GameObject LoadingScreen()
@@ -283,22 +301,23 @@ public static partial class GameScene
 	static GameObject TrophyScreen()
 	{
 		TrophyScreenGuiItemManager screen = NewScreen<TrophyScreenGuiItemManager>("TrophyScreen");
+		screen._arrayOfGameObject = new List<GameObject>();
 		Text(screen.gameObject, "TrophyTitle", 0.35f, 0.9f, "Trophies");
-		return Prefab(screen.gameObject);
+		return screen.gameObject;
 	}
 
 	static GameObject CollectionScreen()
 	{
 		CollectionScreenGuiitemManager screen = NewScreen<CollectionScreenGuiitemManager>("CollectionScreen");
 		GameObject go = screen.gameObject;
-		Text(go, "CollectionTitle", 0.35f, 0.9f, "Collection");
+		Anim(Text(go, "CollectionTitle", 0.35f, 0.9f, "Collection").gameObject);
 		screen._selectedTexture = new Texture2D[] { Tex("dot"), Tex("dot selected") };
 		screen._point1 = new GUITexture[9];
 		for (int i = 0; i < 9; i++)
 		{
 			screen._point1[i] = Image(go, "Page" + (i + 1), 0.3f + 0.05f * i, 0.2f, 16f, 16f, "dot");
 		}
-		return Prefab(go);
+		return go;
 	}
 
 	// The popups of GameManager._PopUpSubScreen: they show for a moment and go by themselves.
@@ -364,7 +383,8 @@ public static partial class GameScene
 		screen._CollectionButton = Button(go, "CollectionButton", 0.3f, 0.95f, 160f);
 		screen._TrophiesButton = Button(go, "TrophiesButton", 0.7f, 0.95f, 160f);
 		Button(go, "BackButton", 0.15f, 0.06f, 100f);
-		screen._CollectionCam1 = TrophyCamera();
+		GameObject trophies = Prefab(TrophyScreen());
+		screen._CollectionCam1 = TrophyCamera(trophies);
 		screen._CollectionCamera2 = CollectionCamera();
 		GameObject background = new GameObject("CollectionBackgroundCamera");
 		background.AddComponent<Camera>().depth = -2f;
@@ -373,7 +393,7 @@ public static partial class GameScene
 		screen._CollectionParentObj = CollectionItems();
 		screen._TrophiesParentObj = TrophyFish();
 		GameObject manager = new GameObject("CollectionPopUpScreenManager");
-		manager.AddComponent<ScreenManager>()._screens = new GameObject[] { sTrophyScreen, sCollectionScreen };
+		manager.AddComponent<ScreenManager>()._screens = new GameObject[] { trophies, Prefab(CollectionScreen()) };
 		screen._PopUpScreenManager = Prefab(manager);
 		return Prefab(go);
 	}

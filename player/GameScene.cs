@@ -17,8 +17,6 @@ public static partial class GameScene
 	static readonly string[] Reels = { "Basic Reel", "Spin Reel", "Bait Reel", "Fly Reel", "Trolling Reel", "Pro Reel" };
 
 	static Dictionary<string, Texture2D> sTextures = new Dictionary<string, Texture2D>();
-	static GameObject sTrophyScreen;
-	static GameObject sCollectionScreen;
 	static Camera sMainCamera;
 
 	public static Vector3 ReelScreenPoint

@@ -40,4 +40,9 @@ public class TrophyScreenGuiItemManager : GUIItemsManager
         Destroy(Temp);
     }
     
+    public override void OnBackButton()
+    {
+        SoundControll._instances.PlaySfx(0);
+        _screenManager.LoadScreen("MainMenuScreen");
+    }
 }

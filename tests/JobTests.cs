@@ -21,7 +21,7 @@ public class JobTests
 	[Fact]
 	public void MainMenuOpensItsScreensAndTheBackKeyAsksToQuit()
 	{
-		Game game = Game.Start();
+		Game game = Game.Start(0, new Dictionary<string, int> { { "FishName2", 2 }, { "PTreasureBoxCount", 3 } });
 		Assert.StartsWith("[TutorialScreen]", game.Do("tap Tutorial"));
 		Assert.StartsWith("[MainMenuScreen]", game.Do("back"));
 		Assert.StartsWith("[SettingScreen]", game.Do("tap Settings"));
@@ -29,7 +29,11 @@ public class JobTests
 		Assert.StartsWith("[EnviromentSelectionScreen]", game.Do("tap GoFishing"));
 		Assert.StartsWith("[MainMenuScreen]", game.Do("tap Back"));
 		Assert.StartsWith("[TrophyScreen]", game.Do("tap Trophies"));
-		Assert.StartsWith("[CollectionScreen]", Game.Start().Do("tap Collection"));
+		Assert.Contains("Bluegill 2", game.Screen);
+		Assert.StartsWith("[MainMenuScreen]", game.Do("back"));
+		Assert.StartsWith("[CollectionScreen]", game.Do("tap Collection"));
+		Assert.Contains("Pond Treasure Chest 3", game.Screen);
+		Assert.StartsWith("[MainMenuScreen]", game.Do("back"));
 		game = Game.Start();
 		Assert.Contains("> quit", game.Do("back"));
 		Assert.True(game.Player.Ended);
@@ -210,6 +214,10 @@ public class JobTests
 		Assert.Contains("counts: Channel Catfish 0, Common Carp 2, Gudgeon 0", game.Do("wait 1"));
 		game.Do("tap LeftButton");
 		Assert.Contains("counts: Barbel 0", game.Do("wait 1"));
+		screen = game.Do("tap CollectionButton");
+		Assert.Contains("Lake Jug 3", screen);
+		Assert.DoesNotContain("RightButton", screen);
+		Assert.Contains("counts: Barbel 0", game.Do("tap TrophiesButton"));
 		Assert.StartsWith("[EnviromentSelectionScreen]", game.Do("tap BackButton"));
 	}
 

@@ -291,4 +291,10 @@ public class CollectionScreenGuiitemManager : GUIItemsManager
 		Destroy(_mCollectionObjectReference);
 		Destroy(mCollectionObjectCamera);
 	}
+
+	public override void OnBackButton()
+	{
+		SoundControll._instances.PlaySfx(0);
+		_screenManager.LoadScreen("MainMenuScreen");
+	}
 }
