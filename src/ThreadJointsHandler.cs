@@ -345,8 +345,6 @@ public class ThreadJointsHandler : MonoBehaviour {
                 transform.position = Vector3.Lerp(transform.position, _target.position, 2 * Time.deltaTime);
                 if (_check && Vector3.Distance(transform.position, _target.position) < 1f)
                 {
-                }
-                {
                     GameManager.instance._currentState = GameManager.eMoveState.moveVertical;
                     mdispoint = GameManager.instance._disPoint;
                     RopeScript._instances.ChangeSegMent();

@@ -74,6 +74,8 @@ public class ThrowRope : MonoBehaviour
         segmentPos[segments - 1] = target.transform.position;
 
         int length = segments - 1;
+        _drag = 2;
+        mweight = 0.05f;
         Vector3 vectorToUse = ((target.transform.position - transform.position) / length);
 
         for (int n = 1; n < segments; n++)

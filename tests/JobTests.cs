@@ -99,7 +99,9 @@ public class JobTests
 		Game game = Game.Start();
 		game.Cast();
 		Assert.Contains("fish on the line", game.Do("wait 7"));
-		game.Do("reel 13");
+		Assert.Equal(1, CurrentTargetSelection._instances._currentTargetNo);
+		Assert.Contains("LineDistance: 60", game.Do("reel 3"));
+		game.Do("reel 10");
 		string screen = game.Do("wait 3");
 		Assert.StartsWith("[GameOverScreen]", screen);
 		Assert.Contains("FishName: Bluegill\n", screen);
@@ -111,7 +113,7 @@ public class JobTests
 		Assert.Contains("[GamePlayScreen]", game.Do("tap Keep"));
 		Assert.Equal(1, PlayerPrefs.GetInt("FishName2"));
 		game.Do("hold 1", "wait 7", "reel 13");
-		Assert.Contains("FishName: Bluegill\n", game.Do("wait 3"));
+		Assert.Contains("FishName: Redbreast SunFish\n", game.Do("wait 3"));
 		Assert.True(PlayerPrefs.GetInt("TotalCoins") > coins);
 	}
 

@@ -117,7 +117,7 @@ public class ThreadHandler : MonoBehaviour
 			
 				if (vThreadScale > 1) {
 								
-					mThreadTransform.localScale = new Vector3 (transform.localScale.x, transform.localScale.y, 0);
+					mThreadTransform.localScale = new Vector3 (transform.localScale.x, transform.localScale.y, vThreadScale);
 										
 			    }
 			else

@@ -170,7 +170,6 @@ public class RopeScript : MonoBehaviour
 	
 	joints[n].transform.position = segmentPos[n];   // Set joint position to rope segment position
 	joint_rigidbody.drag = ropeDrag;    // Assign drag from the editor
-	joint_rigidbody.mass = ropeMass;    // Assign mass from the editor
 	col.radius = 0.5f;  // Assign radius
 
 	if(n==1)        // If first segment...

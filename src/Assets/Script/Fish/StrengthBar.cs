@@ -542,7 +542,7 @@ public class StrengthBar : MonoBehaviour
 	break;
 	
 	case 1:
-	mcurrentObjectType = eObjectType.eFishType;
+	mcurrentObjectType = eObjectType.eObjectType;
 	break;
 	}
 	}

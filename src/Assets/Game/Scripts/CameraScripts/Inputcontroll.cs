@@ -100,7 +100,6 @@ public class Inputcontroll : MonoBehaviour
 		
 		transform.rigidbody.velocity = transform.forward.normalized*speed;
 		
-		GameManager.instance.mCurrentDis = i1;
 		if(GameManager.instance.mCurrentDis<15)
 		{
 			GameManager.instance.mCurrentDis = 15.5f;
@@ -563,6 +562,12 @@ public class Inputcontroll : MonoBehaviour
 			
   
 			this.enabled = false;
+        }
+        
+        void OnDestroy()
+        {
+            EventManager.Pause -= Pause;
+            EventManager.Resume -= Resume;
         }
         
         public void Reset()

@@ -64,7 +64,7 @@ public class MoveObject : MonoBehaviour {
 		{
 			transform.position = Vector3.MoveTowards(transform.position,_pos,_speed * 2 * Time.deltaTime);
 			
-			if(Vector3.Distance(transform.position,_firstPos.position)<0.5f)
+			if(Vector3.Distance(transform.position,_pos)<0.5f)
 			{
 				_pos = new Vector3(_firstPos.position.x,_firstPos.position.y,_firstPos.position.z+10);
 				counter = counter +1;
