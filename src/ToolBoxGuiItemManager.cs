@@ -66,6 +66,8 @@ public class ToolBoxGuiItemManager : GUIItemsManager
                 _eCurrentToolBox = _eSelectedToolBox.Bait;
                 OnButtonClickEvent(_eCurrentToolBox);
                 ToolBoxButtonActivation();
+                _RodButton.setDisabled(false);
+                _ReelButton.setDisabled(false);
             }
             else if (item.name == "RodButton")
             {
@@ -156,6 +158,8 @@ public class ToolBoxGuiItemManager : GUIItemsManager
                 _ReelButton.GetComponent<GUIItemButton>()._texSelectedState = _ReelButtonNormalTexture;
                 _ReelButton.GetComponent<GUIItemButton>()._texHoverState = _ReelButtonNormalTexture;
                 _BaitButton._texHoverState = _BaitButtonNormalTexture;
+                _BaitButton._texNormalState = _BaitButtonNormalTexture;
+                _BaitButton.guiTexture.texture = _BaitButtonNormalTexture;
                 _ReelButton.guiTexture.texture = _ReelButtonNormalTexture;
                 for (int i = 0; i < _GuiImageToolBox.Length; i++)
                 {
@@ -175,6 +179,8 @@ public class ToolBoxGuiItemManager : GUIItemsManager
                 _ReelButton.GetComponent<GUIItemButton>()._texNormalState = _ReelButtonSelectedTexture;
                 _ReelButton.GetComponent<GUIItemButton>()._texSelectedState = _ReelButtonSelectedTexture;
                 _ReelButton.GetComponent<GUIItemButton>()._texHoverState = _ReelButtonSelectedTexture;
+                _BaitButton._texNormalState = _BaitButtonNormalTexture;
+                _BaitButton.guiTexture.texture = _BaitButtonNormalTexture;
                 for (int i = 0; i < _GuiImageToolBox.Length; i++)
                 {
                     _GuiImageToolBox[i].texture = _ReelTextures[i];
@@ -208,14 +214,26 @@ public class ToolBoxGuiItemManager : GUIItemsManager
                     if (PlayerPrefs.GetInt("BaitObjectState" + i) == 0)
                     {
                         _PurchaseButtonCoinText[i].text = "10 Coins";
+                        _PurchaseCoinButtons[i].guiTexture.texture = _ButtonTextures[4];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texNormalState = _ButtonTextures[4];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texSelectedState = _ButtonTextures[5];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texHoverState = _ButtonTextures[5];
                     }
                     else if (PlayerPrefs.GetInt("BaitObjectState" + i) == 1)
                     {
                         _PurchaseButtonCoinText[i].text = "Select";
+                        _PurchaseCoinButtons[i].guiTexture.texture = _ButtonTextures[0];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texNormalState = _ButtonTextures[0];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texSelectedState = _ButtonTextures[1];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texHoverState = _ButtonTextures[0];
                     }
                     else if (PlayerPrefs.GetInt("BaitObjectState" + i) == 2)
                     {
                         _PurchaseButtonCoinText[i].text = "Selected";
+                        _PurchaseCoinButtons[i].guiTexture.texture = _ButtonTextures[2];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texNormalState = _ButtonTextures[2];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texSelectedState = _ButtonTextures[3];
+                        _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texHoverState = _ButtonTextures[2];
                     }
                 }
                 break;
@@ -233,6 +251,7 @@ public class ToolBoxGuiItemManager : GUIItemsManager
 
                     if (PlayerPrefs.GetInt("RodObjectState" + i) == 0)
                     {
+                        _PurchaseButtonCoinText[i].text = "10 Coins";
                         _PurchaseCoinButtons[i].guiTexture.texture = _ButtonTextures[4];
                         _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texNormalState = _ButtonTextures[4];
                         _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texSelectedState = _ButtonTextures[5];
@@ -270,6 +289,7 @@ public class ToolBoxGuiItemManager : GUIItemsManager
 
                     if (PlayerPrefs.GetInt("ReelObjectState" + i) == 0)
                     {
+                        _PurchaseButtonCoinText[i].text = "10 Coins";
                         _PurchaseCoinButtons[i].guiTexture.texture = _ButtonTextures[4];
                         _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texNormalState = _ButtonTextures[4];
                         _PurchaseCoinButtons[i].GetComponent<GUIItemButton>()._texSelectedState = _ButtonTextures[5];

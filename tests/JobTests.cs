@@ -180,7 +180,13 @@ public class JobTests
 		Assert.Contains("Obj2Price: Select\n", screen);
 		Assert.Contains("Coins: 0", screen);
 		Assert.Contains("Obj2Price: Selected", game.Do("tap Obj2ToolBoxButton"));
-		Assert.Contains("Obj1Name: Basic Reel", game.Do("tap ReelButton"));
+		game.Do("tap BaitButton");
+		Assert.Equal("buy", GameObject.Find("Obj2ToolBoxButton").guiTexture.texture.name);
+		Assert.Contains("Obj1Name: Bamboo Rod", game.Do("tap RodButton"));
+		Assert.Equal("bait tab", GameObject.Find("BaitButton").guiTexture.texture.name);
+		screen = game.Do("tap ReelButton");
+		Assert.Contains("Obj1Name: Basic Reel", screen);
+		Assert.Contains("Obj2Price: 10 Coins", screen);
 		Assert.StartsWith("[GamePlaySubScreenReel]\n[CoinStoreScreen]", game.Do("tap CoinShopButton"));
 		game.Do("tap BackButton", "tap BackButton");
 		Assert.Contains("FishingRod at (-1.84, 1.50, -2.00) turned (0, 0, 0) Fibre Rod", game.Do("scene"));
@@ -209,6 +215,7 @@ public class JobTests
 		string screen = game.Do("tap GoFishing", "tap TrophiesAndCollectionsButton");
 		Assert.Contains("Lake Jug 3", screen);
 		Assert.Contains("to touch: PondCollect, ", screen);
+		game.Do("reel 1 LakeCollect");
 		Assert.DoesNotContain("PondCollect", game.Do("tap PondCollect"));
 		Assert.Equal(2, PlayerPrefs.GetInt("PondCollection"));
 		Assert.Contains("counts: Barbel 0, Black Crappie 0, Bluegill 0", game.Do("tap TrophiesButton"));
@@ -257,6 +264,18 @@ public class JobTests
 		string pond = game.Do("scene");
 		Assert.NotEqual(Line(pond, "Dragonfly"), Line(game.Do("wait 1", "scene"), "Dragonfly"));
 		Assert.NotEqual(Line(pond, "Reeds"), Line(game.Screen, "Reeds"));
+		string caught = game.Do("hold 1", "wait 7", "reel 13", "wait 3", "scene");
+		Assert.NotEqual(Line(caught, "ShownFish2(Clone)"), Line(game.Do("reel 1 Keep", "wait 1", "scene"), "ShownFish2(Clone)"));
+
+		game = Game.Start(0, new Dictionary<string, int> { { "Envirement3", 1 } });
+		game.Do("tap Tutorial");
+		Vector3 slide = GameObject.Find("TutorialSlide").transform.position;
+		game.Do("reel 1");
+		Assert.Equal(slide, GameObject.Find("TutorialSlide").transform.position);
+		game.Do("reel 1 TutorialSlide");
+		Assert.NotEqual(slide, GameObject.Find("TutorialSlide").transform.position);
+		game.Do("back", "tap GoFishing");
+		Assert.Contains("Jellyfish at (-2.00, -1.00, 8.00)", game.Do("tap DeepSeaEnviroment", "scene"));
 	}
 
 	private static string Line(string text, string start)

@@ -104,6 +104,7 @@ public class CheckButtonClickHandler : MonoBehaviour {
 					mbIsButtonPressed = false;
 				}
 			}
+			mbIsButtonPressed = false;
 		}
 	}
 }

@@ -52,8 +52,6 @@ public class CollectionGui3dTextManager : MonoBehaviour {
 	
 	public void ButtonsActivationCheck()
 	{
-		PlayerPrefs.SetInt("PondCollection", 1);
-		
 		if(PlayerPrefs.GetInt("PondCollection") == 0)//pond
 		{
 			

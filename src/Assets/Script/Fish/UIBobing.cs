@@ -33,7 +33,7 @@ public class UIBobing : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	 float y = Mathf.Sin (mcurrent);
+	 float y = mcurrent;
 	
 		
 		
