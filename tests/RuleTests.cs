@@ -2,7 +2,7 @@ using UnityEngine;
 using System.Collections.Generic;
 using Xunit;
 
-// The rules the jobs rest on: screens, purchases, sound, coins and the ends of a round.
+// The rules the play rests on: screens, purchases, sound, coins and the ends of a round.
 public class ScreenRules
 {
 	static ScreenManager Screens

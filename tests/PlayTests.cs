@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using Xunit;
 
-// One test for each job of the game, played from the start through typed commands.
-public class JobTests
+// One test for each thing the game does, played from the start through typed commands.
+public class PlayTests
 {
 	[Fact]
 	public void LoadingScreenGivesWayToTheMainMenuAndAsksForAFullScreenAd()
