@@ -223,44 +223,44 @@ public class ObjectStorage : MonoBehaviour {
 			PlayerPrefs.SetInt("FishName34",FRedTailCatFish);
 			break;
 		case FishHandler._eObjectCatagory.NilePerch:
-			int FPeacockBass = PlayerPrefs.GetInt("FishName35");
-			FPeacockBass ++;
-			PlayerPrefs.SetInt("FishName35",FPeacockBass);
+			int FNilePerch = PlayerPrefs.GetInt("FishName35");
+			FNilePerch ++;
+			PlayerPrefs.SetInt("FishName35",FNilePerch);
 			break; 
 		case FishHandler._eObjectCatagory.DamselFish:
-			int FArapaima = PlayerPrefs.GetInt("FishName36");
-			FArapaima ++;
-			PlayerPrefs.SetInt("FishName36",FArapaima);
+			int FDamselFish = PlayerPrefs.GetInt("FishName36");
+			FDamselFish ++;
+			PlayerPrefs.SetInt("FishName36",FDamselFish);
 			break;
 		case FishHandler._eObjectCatagory.VampireFish:
-			int Fpicuda = PlayerPrefs.GetInt("FishName37");
-			Fpicuda ++;
-			PlayerPrefs.SetInt("FishName37",Fpicuda);
+			int FVampireFish = PlayerPrefs.GetInt("FishName37");
+			FVampireFish ++;
+			PlayerPrefs.SetInt("FishName37",FVampireFish);
 			break;
 		case FishHandler._eObjectCatagory.ClownFish:
-			int FRedFCachama = PlayerPrefs.GetInt("FishName38");
-			FRedFCachama ++;
-			PlayerPrefs.SetInt("FishName38",FRedFCachama);
+			int FClownFish = PlayerPrefs.GetInt("FishName38");
+			FClownFish ++;
+			PlayerPrefs.SetInt("FishName38",FClownFish);
 			break;
 		case FishHandler._eObjectCatagory.Wrasse:
-			int FNeedleJaw = PlayerPrefs.GetInt("FishName39");
-			FNeedleJaw ++;
-			PlayerPrefs.SetInt("FishName39",FNeedleJaw);
+			int FWrasse = PlayerPrefs.GetInt("FishName39");
+			FWrasse ++;
+			PlayerPrefs.SetInt("FishName39",FWrasse);
 			break;
 		case FishHandler._eObjectCatagory.SurgeonFish:
-			int FPiranha = PlayerPrefs.GetInt("FishName40");
-			FPiranha ++;
-			PlayerPrefs.SetInt("FishName40",FPiranha);
+			int FSurgeonFish = PlayerPrefs.GetInt("FishName40");
+			FSurgeonFish ++;
+			PlayerPrefs.SetInt("FishName40",FSurgeonFish);
 			break;
 		case FishHandler._eObjectCatagory.PeacockBass:
-			int FArapawana = PlayerPrefs.GetInt("FishName41");
-			FArapawana ++;
-			PlayerPrefs.SetInt("FishName41",FArapawana);
+			int FPeacockBass = PlayerPrefs.GetInt("FishName41");
+			FPeacockBass ++;
+			PlayerPrefs.SetInt("FishName41",FPeacockBass);
 			break;
 		case FishHandler._eObjectCatagory.Cachama:
-			int FNilePerch = PlayerPrefs.GetInt("FishName42");
-			FNilePerch ++;
-			PlayerPrefs.SetInt("FishName42",FNilePerch);
+			int FCachama = PlayerPrefs.GetInt("FishName42");
+			FCachama ++;
+			PlayerPrefs.SetInt("FishName42",FCachama);
 			break;
 		case FishHandler._eObjectCatagory.Tilapia:
 			int FTilapia = PlayerPrefs.GetInt("FishName43");
@@ -268,54 +268,54 @@ public class ObjectStorage : MonoBehaviour {
 			PlayerPrefs.SetInt("FishName43",FTilapia);
 			break;
 		case FishHandler._eObjectCatagory.Arapaima:
-			int FButterfly = PlayerPrefs.GetInt("FishName44");
-			FButterfly ++;
-			PlayerPrefs.SetInt("FishName44",FButterfly);
+			int FArapaima = PlayerPrefs.GetInt("FishName44");
+			FArapaima ++;
+			PlayerPrefs.SetInt("FishName44",FArapaima);
 			break;
 		case FishHandler._eObjectCatagory.WolfFish:
-			int FClownFish = PlayerPrefs.GetInt("FishName45");
-			FClownFish ++;
-			PlayerPrefs.SetInt("FishName45",FClownFish);
+			int FWolfFish = PlayerPrefs.GetInt("FishName45");
+			FWolfFish ++;
+			PlayerPrefs.SetInt("FishName45",FWolfFish);
 			break;
 		case FishHandler._eObjectCatagory.ButterflyFish:
-			int FDamselFish = PlayerPrefs.GetInt("FishName46");
-			FDamselFish ++;
-			PlayerPrefs.SetInt("FishName46",FDamselFish);
+			int FButterflyFish = PlayerPrefs.GetInt("FishName46");
+			FButterflyFish ++;
+			PlayerPrefs.SetInt("FishName46",FButterflyFish);
 			break;
 		case FishHandler._eObjectCatagory.Piranha:
-			int FNewTrigger = PlayerPrefs.GetInt("FishName47");
-			FNewTrigger ++;
-			PlayerPrefs.SetInt("FishName47",FNewTrigger);
+			int FPiranha = PlayerPrefs.GetInt("FishName47");
+			FPiranha ++;
+			PlayerPrefs.SetInt("FishName47",FPiranha);
 			break;
 		case FishHandler._eObjectCatagory.TriggerFish1:
-			int FSurgeonFish = PlayerPrefs.GetInt("FishName48");
-			FSurgeonFish ++;
-			PlayerPrefs.SetInt("FishName48",FSurgeonFish);
+			int FTriggerFish1 = PlayerPrefs.GetInt("FishName48");
+			FTriggerFish1 ++;
+			PlayerPrefs.SetInt("FishName48",FTriggerFish1);
 			break;
 		case FishHandler._eObjectCatagory.FGrouperNew:
-			int FWrasseFish = PlayerPrefs.GetInt("FishName49");
-			FWrasseFish ++;
-			PlayerPrefs.SetInt("FishName49",FWrasseFish);
+			int FGrouperNew = PlayerPrefs.GetInt("FishName49");
+			FGrouperNew ++;
+			PlayerPrefs.SetInt("FishName49",FGrouperNew);
 			break;
 		case FishHandler._eObjectCatagory.picuda:
-			int FBream = PlayerPrefs.GetInt("FishName50");
-			FBream ++;
-			PlayerPrefs.SetInt("FishName50",FBream);
+			int Fpicuda = PlayerPrefs.GetInt("FishName50");
+			Fpicuda ++;
+			PlayerPrefs.SetInt("FishName50",Fpicuda);
 			break;
 		case FishHandler._eObjectCatagory.Bream:
-			int FFArawan = PlayerPrefs.GetInt("FishName51");
-			FFArawan ++;
-			PlayerPrefs.SetInt("FishName51",FFArawan);
+			int FBream = PlayerPrefs.GetInt("FishName51");
+			FBream ++;
+			PlayerPrefs.SetInt("FishName51",FBream);
 			break;
 		case FishHandler._eObjectCatagory.Arawana:
-			int FFArawan2 = PlayerPrefs.GetInt("FishName52");
-			FFArawan2 ++;
-			PlayerPrefs.SetInt("FishName52",FFArawan2);
+			int FArawana = PlayerPrefs.GetInt("FishName52");
+			FArawana ++;
+			PlayerPrefs.SetInt("FishName52",FArawana);
 			break;
 		case FishHandler._eObjectCatagory.NeedleJaw:
-			int FFArawan3 = PlayerPrefs.GetInt("FishName53");
-			FFArawan3 ++;
-			PlayerPrefs.SetInt("FishName53",FFArawan3);
+			int FNeedleJaw = PlayerPrefs.GetInt("FishName53");
+			FNeedleJaw ++;
+			PlayerPrefs.SetInt("FishName53",FNeedleJaw);
 			break;
 			
 			}
@@ -492,24 +492,24 @@ public class ObjectStorage : MonoBehaviour {
 			switch(mgameManger._TempObjectCatagory)
 			{
 			case FishHandler._eObjectCatagory.NileMask :
-				int LevelSCannonCount  = PlayerPrefs.GetInt("NileMaskCount");
-				LevelSCannonCount ++;
-				PlayerPrefs.SetInt("NileMaskCount",LevelSCannonCount);
+				int NileMaskCount  = PlayerPrefs.GetInt("NileMaskCount");
+				NileMaskCount ++;
+				PlayerPrefs.SetInt("NileMaskCount",NileMaskCount);
 				break;
 			case FishHandler._eObjectCatagory.NileJug:
-				int LevelSCannonballCount  = PlayerPrefs.GetInt("NileJugCount");
-				LevelSCannonballCount ++;
-				PlayerPrefs.SetInt("NileJugCount",LevelSCannonballCount);
+				int NileJugCount  = PlayerPrefs.GetInt("NileJugCount");
+				NileJugCount ++;
+				PlayerPrefs.SetInt("NileJugCount",NileJugCount);
 				break;
 			case FishHandler._eObjectCatagory.NileSeal:
-				int LevelSDiverCount = PlayerPrefs.GetInt("NileSealCount");
-				LevelSDiverCount ++;
-				PlayerPrefs.SetInt("NileSealCount",LevelSDiverCount);
+				int NileSealCount = PlayerPrefs.GetInt("NileSealCount");
+				NileSealCount ++;
+				PlayerPrefs.SetInt("NileSealCount",NileSealCount);
 				break;
 			case FishHandler._eObjectCatagory.NIleVase:
-				int LevelSPirateHat  = PlayerPrefs.GetInt("NIleVaseCount");
-				LevelSPirateHat  ++;
-				PlayerPrefs.SetInt("NIleVaseCount",LevelSPirateHat);
+				int NileVaseCount  = PlayerPrefs.GetInt("NIleVaseCount");
+				NileVaseCount  ++;
+				PlayerPrefs.SetInt("NIleVaseCount",NileVaseCount);
 				break;
 			}
 			break;
@@ -532,9 +532,9 @@ public class ObjectStorage : MonoBehaviour {
 				PlayerPrefs.SetInt("ApistolCount",ApistolCount);
 				break;
 			case FishHandler._eObjectCatagory.TreasureBoxObject:
-				int AsapphireCount = PlayerPrefs.GetInt("ATreasureCount");
-				AsapphireCount ++;
-				PlayerPrefs.SetInt("ATreasureCount",AsapphireCount);
+				int ATreasureBoxCount = PlayerPrefs.GetInt("ATreasureCount");
+				ATreasureBoxCount ++;
+				PlayerPrefs.SetInt("ATreasureCount",ATreasureBoxCount);
 				break;
 			}
 			break;
@@ -557,9 +557,9 @@ public class ObjectStorage : MonoBehaviour {
 				PlayerPrefs.SetInt("GrDRiverCount",GSDiverCount);
 				break;
 			case FishHandler._eObjectCatagory.PirateHatObject:
-				int GSPanchorCount = PlayerPrefs.GetInt("GrPirateHatCount");
-				GSPanchorCount ++;
-				PlayerPrefs.SetInt("GrPirateHatCount",GSPanchorCount);
+				int GSPirateHatCount = PlayerPrefs.GetInt("GrPirateHatCount");
+				GSPirateHatCount ++;
+				PlayerPrefs.SetInt("GrPirateHatCount",GSPirateHatCount);
 				break;
 
 			}

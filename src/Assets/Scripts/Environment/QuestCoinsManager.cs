@@ -149,11 +149,11 @@ public class QuestCoinsManager : MonoBehaviour {
 			
 		if (PlayerPrefs.GetInt("lakeQuestIndex3")== 0 &&  pTempObjectCatagory== FishHandler._eObjectCatagory.Pikes)
 		{
-			int tempfishCount=20;
+			int tempfishLimit=20;
 			int myFishCatagoryCount=PlayerPrefs.GetInt("PikesObject");
 			myFishCatagoryCount++;
 			PlayerPrefs.SetInt("PikesObject",myFishCatagoryCount);
-			if(myFishCatagoryCount >=tempfishCount)
+			if(myFishCatagoryCount >=tempfishLimit)
 			{
 			PlayerPrefs.SetInt("lakeQuestIndex3",1);
 			AddCurrentAwardedCoins(4);
