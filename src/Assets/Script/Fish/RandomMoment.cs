@@ -10,7 +10,7 @@ public class RandomMoment : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	 Vector3 pos = transform.position;
-	 pos.y = Mathf.Cos(Time.time) * 0.001f - 00.15f;
+	 pos.y = Mathf.Cos(Time.time) * 0.001f - 0.15f;
 	 transform.position = pos;
 	
 	 Vector3 angle = transform.eulerAngles;
