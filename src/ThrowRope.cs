@@ -80,8 +80,7 @@ public class ThrowRope : MonoBehaviour
 
         for (int n = 1; n < segments; n++)
         {
-            Vector3 posToUse = vectorToUse * n + transform.position;
-            segmentPos[n] = posToUse;
+            segmentPos[n] = vectorToUse * n + transform.position;
             AddJointPhysics(n);
         }
         CharacterJoint cj = target.gameObject.AddComponent<CharacterJoint>();

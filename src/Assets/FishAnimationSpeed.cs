@@ -5,7 +5,7 @@ public class FishAnimationSpeed : MonoBehaviour {
 	
 	public Transform[] _postion;
 	Vector3 mcurrentPos;
-	Transform mCurrentTarget;
+	Transform mMyTransform;
 	int msel;
 	int multiplier;
 	public bool _bubble;
@@ -14,7 +14,7 @@ public class FishAnimationSpeed : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		multiplier = 1;
-		mCurrentTarget = transform;
+		mMyTransform = transform;
 		if (_bubble) {
 			Instantiate(_bubbleObject [0]);
 			Instantiate(_bubbleObject [1]);
@@ -23,16 +23,16 @@ public class FishAnimationSpeed : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		mCurrentTarget.Translate (Vector3.right*multiplier*_fishSpeed*Time.deltaTime);
-		if (mCurrentTarget.position.x < -2.5f) {
+		mMyTransform.Translate (Vector3.right*multiplier*_fishSpeed*Time.deltaTime);
+		if (mMyTransform.position.x < -2.5f) {
 		
-			mCurrentTarget.eulerAngles=new Vector3(0,0,0);
-			mCurrentTarget.position=new Vector3(mCurrentTarget.position.x,Random.Range(0.7f,1.8f),mCurrentTarget.position.z);
+			mMyTransform.eulerAngles=new Vector3(0,0,0);
+			mMyTransform.position=new Vector3(mMyTransform.position.x,Random.Range(0.7f,1.8f),mMyTransform.position.z);
 		
 		}
-		if (mCurrentTarget.position.x > 2.5f) {
-			mCurrentTarget.eulerAngles=new Vector3(0,180,0);
-			mCurrentTarget.position=new Vector3(mCurrentTarget.position.x,Random.Range(0.7f,1.8f),mCurrentTarget.position.z);
+		if (mMyTransform.position.x > 2.5f) {
+			mMyTransform.eulerAngles=new Vector3(0,180,0);
+			mMyTransform.position=new Vector3(mMyTransform.position.x,Random.Range(0.7f,1.8f),mMyTransform.position.z);
 		}
 	}
 }

@@ -3,13 +3,13 @@ using UnityEngine;
 public class ChangeColor : MonoBehaviour {
 	public	float alphaValue;
 	public float _speed;
-	GUITexture mMyTransForm;
+	GUITexture mMyGuiTexture;
 	float mtime;
-	float a1;
+	float mStartAlpha;
 	// Use this for initialization
 	void Start () {
-		mMyTransForm = guiTexture;
+		mMyGuiTexture = guiTexture;
 		mtime = Time.time;
-		a1 = mMyTransForm.color.a;
+		mStartAlpha = mMyGuiTexture.color.a;
 	}
 }

@@ -7,7 +7,7 @@ public class DisableRigidBody : MonoBehaviour {
 	// Use this for initialization
 	bool mdisablerigidbody;
 	void Start () {
-	StartCoroutine(rigidBodyDestroy());	
+	StartCoroutine(makeKinematic());	
 	}
 	
 	// Update is called once per frame
@@ -15,7 +15,7 @@ public class DisableRigidBody : MonoBehaviour {
 	
 	}
 	
-	IEnumerator rigidBodyDestroy()
+	IEnumerator makeKinematic()
 	{
 		yield return new WaitForSeconds(1);
 		rigidbody.isKinematic = true;

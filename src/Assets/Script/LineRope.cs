@@ -80,8 +80,7 @@ public class LineRope : MonoBehaviour {
 		Vector3 delta = (target.transform.position - transform.position) / segmentlength; // Distance between segment positions
 
 		for (int i = 1; i < segments; i++) { // Sets position for rope SEGMENTS  
-			Vector3 v = delta * i + transform.position;
-			segmentPos [i] = v;
+			segmentPos [i] = delta * i + transform.position;
 
 			AddJointPhysics (i);  
 		}  
@@ -112,7 +111,7 @@ public class LineRope : MonoBehaviour {
 
 		joints [n] = new GameObject("Joint_"+n); 
 		joints [n].transform.parent = this.transform; // All rope segments are children of 'hook'
-		Rigidbody joints_n = joints [n].AddComponent<Rigidbody>();
+		Rigidbody joints_nRigidbody = joints [n].AddComponent<Rigidbody>();
 		SphereCollider joints_nCollider = joints [n].AddComponent<SphereCollider>();
 		CharacterJoint joints_nChar = joints [n].AddComponent<CharacterJoint>();
 
@@ -132,8 +131,8 @@ public class LineRope : MonoBehaviour {
 		joints_nChar.swing1Limit     = sw1;
 			
 		joints [n].transform.position = segmentPos [n]; // Assign each transform at vector position
-		joints_n.drag = 0f;
-		joints_n.mass = 1f;
+		joints_nRigidbody.drag = 0f;
+		joints_nRigidbody.mass = 1f;
 		joints_nCollider.radius = ropeColRadius;
 
 		// positions for hook are decided by segment n

@@ -41,8 +41,7 @@ public class PowerBarManager : MonoBehaviour
 				if (thePower >= _PowerBarWidth)
 						thePower = 0;
 				mfPercent = 1 - (thePower / _PowerBarWidth);
-				float colPoints = (_maxpoint - _minPoint) / -1 * (mfPercent - 1) + _minPoint;
-				GameManager.instance.mCurrentDis = colPoints;
+				GameManager.instance.mCurrentDis = (_maxpoint - _minPoint) / -1 * (mfPercent - 1) + _minPoint;
         renderer.material.SetFloat("_Cutoff", mfPercent * .99f);
    
 		}

@@ -15,7 +15,7 @@ public class ReelControler : MonoBehaviour
 		private ThreadHandler mThreadHandlervar;
 		private bool mbcheckMoment;
 		public float _linestrengthValue;
-		private float mvalue;
+		private float mAngleDelta;
 		private bool mcheck;
 		private Vector3 manglediff;
 		private float mOffSet;
@@ -28,7 +28,7 @@ public class ReelControler : MonoBehaviour
 		float radius;
 		float mMinSpeed ;
 		float mMaxSpeed ;
-		float ms;
+		float mMouseSpeed;
 
 		void Start ()
 		{
@@ -88,9 +88,9 @@ public class ReelControler : MonoBehaviour
 					float currentangle=_ReelObject.transform.eulerAngles.z;
 				
 					
-					mvalue = currentangle - prevangle;
+					mAngleDelta = currentangle - prevangle;
 				
-					if (mvalue> 0) {
+					if (mAngleDelta> 0) {
 						if (!mcheck) {
 
 							mcheck = true;
@@ -103,18 +103,18 @@ public class ReelControler : MonoBehaviour
 					} else {
 						mouseDelta = Input.mousePosition - lastMousePosition;
 						lastMousePosition = Input.mousePosition;
-						ms=mouseDelta.magnitude/10f;
-						GameManager.instance._Linespeed=ms/10000;
-						if(ms<0.2f)
+						mMouseSpeed=mouseDelta.magnitude/10f;
+						GameManager.instance._Linespeed=mMouseSpeed/10000;
+						if(mMouseSpeed<0.2f)
 						{
-							ms=0.2f;
+							mMouseSpeed=0.2f;
 						}
-						if(ms>1.8f)
+						if(mMouseSpeed>1.8f)
 						{
-							ms=1.8f;
+							mMouseSpeed=1.8f;
 							ThreadHandler.instance.ThreadScaleDecrease();
 						}
-						GameManager.instance.mSpeed=ms;
+						GameManager.instance.mSpeed=mMouseSpeed;
 				
 						mcheck = false;
 							GameManager.instance._moveThread = false;
@@ -130,18 +130,18 @@ public class ReelControler : MonoBehaviour
 
 
 
-						if (mvalue <= (-mStrenghtFactor / 2) && !mbcheckMoment) {
+						if (mAngleDelta <= (-mStrenghtFactor / 2) && !mbcheckMoment) {
 
 						}
 
 
 
 
-						if (mvalue < 0 && ThreadHandler.instance != null && !mbcheckMoment && !GameManager.instance.movestart) {
+						if (mAngleDelta < 0 && ThreadHandler.instance != null && !mbcheckMoment && !GameManager.instance.movestart) {
 							GameManager.instance.movestart = true;
 					
 						}
-						if (mvalue == 0) {
+						if (mAngleDelta == 0) {
 							if (!mbcheckMoment) {
 								GameManager.instance.movestart = false;
 							}
@@ -157,7 +157,7 @@ public class ReelControler : MonoBehaviour
 						}
 					}else
 				
-							if ((mvalue <= -1)) {
+							if ((mAngleDelta <= -1)) {
 
 
 							}

@@ -122,13 +122,13 @@ public class ThreadHandler : MonoBehaviour
 			    }
 			else
 			{
-				float vThreadScale1;
-				vThreadScale1 = mThreadTransform.localScale.y;
+				float vThreadScaleY;
+				vThreadScaleY = mThreadTransform.localScale.y;
 			 
-				if(vThreadScale1>=0.05f &&  ObjectMoving._instances._currentUpstate==ObjectMoving.eMoveUpState.Upstate)
+				if(vThreadScaleY>=0.05f &&  ObjectMoving._instances._currentUpstate==ObjectMoving.eMoveUpState.Upstate)
 				{
-					vThreadScale1 -= Time.deltaTime * 1.5f;
-					mThreadTransform.localScale = new Vector3 (transform.localScale.x, vThreadScale1, 0);
+					vThreadScaleY -= Time.deltaTime * 1.5f;
+					mThreadTransform.localScale = new Vector3 (transform.localScale.x, vThreadScaleY, 0);
 				}
 			}
 				
@@ -174,7 +174,7 @@ public class ThreadHandler : MonoBehaviour
 	{
 		_on.renderer.enabled=true;
 	}
-	public void ThreadScaleManager (float  mfPowerValue)
+	public void ThreadScaleManager (float  fPowerValue)
 	{
 		_fTargetZScale = GameManager.instance.mCurrentDis;
 

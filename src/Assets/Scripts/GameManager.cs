@@ -852,9 +852,7 @@ public class GameManager : MonoBehaviour
 	{
 		if (mSubscreenReference != null)
 		{
-			GameObject tempScreen;
-			tempScreen =  GameObject.Find("GuiSubScreenManager(Clone)");
-			tempScreen.GetComponent<ScreenManager>().closeScreenManager();	
+			GameObject.Find("GuiSubScreenManager(Clone)").GetComponent<ScreenManager>().closeScreenManager();	
 		}
 	}
 	
@@ -905,8 +903,8 @@ public class GameManager : MonoBehaviour
 	{
 		_FishLineBarReferences = (GameObject) Instantiate(_FishLineBar);
 		mLineBarAncorPoint = _FishLineBarReferences.transform.GetChild(0).gameObject;
-		float regulationvar = Random.Range (0f, 0.3f);
-		mLineBarAncorPoint.transform.localScale = new Vector3(regulationvar, mLineBarAncorPoint.transform.localScale.y, mLineBarAncorPoint.transform.localScale.z) ;
+		float startScale = Random.Range (0f, 0.3f);
+		mLineBarAncorPoint.transform.localScale = new Vector3(startScale, mLineBarAncorPoint.transform.localScale.y, mLineBarAncorPoint.transform.localScale.z) ;
 		
 	}
 	
@@ -931,8 +929,8 @@ public class GameManager : MonoBehaviour
 	{
 		if ( _LineDistence < mfMaxLenght)
 		{	
-			float localvar = (_LineDistence) / (mfMaxLenght);
-			mStrenghtBarAncorPoint.transform.localScale = new Vector3(localvar, mStrenghtBarAncorPoint.transform.localScale.y, mStrenghtBarAncorPoint.transform.localScale.z) ;
+			float fillRatio = (_LineDistence) / (mfMaxLenght);
+			mStrenghtBarAncorPoint.transform.localScale = new Vector3(fillRatio, mStrenghtBarAncorPoint.transform.localScale.y, mStrenghtBarAncorPoint.transform.localScale.z) ;
 		}
 		
 		if ( _LineDistence <= 0)
@@ -947,12 +945,12 @@ public class GameManager : MonoBehaviour
 		{
 			
 			mfLineBarPower += Time.deltaTime * _StoreFishWeight * 0.1f ;
-			if ( mfLineBarPower < 100)
+			if ( mfLineBarPower < mfLineBarPowerMax)
 			{
-				float localvar1 = mfLineBarPower / mfLineBarPowerMax;
+				float fillRatio = mfLineBarPower / mfLineBarPowerMax;
 				if ( mLineBarAncorPoint != null)
 				{
-					mLineBarAncorPoint.transform.localScale = new Vector3(localvar1, mLineBarAncorPoint.transform.localScale.y, mLineBarAncorPoint.transform.localScale.z) ;
+					mLineBarAncorPoint.transform.localScale = new Vector3(fillRatio, mLineBarAncorPoint.transform.localScale.y, mLineBarAncorPoint.transform.localScale.z) ;
 				}
 			}
 			else
@@ -971,10 +969,10 @@ public class GameManager : MonoBehaviour
 			mfLineBarPower -=  Time.deltaTime * _StoreFishWeight * 0.2f;
 			if ( mfLineBarPower >= 0)
 			{
-				float localvar1 = mfLineBarPower / mfLineBarPowerMax;
+				float fillRatio = mfLineBarPower / mfLineBarPowerMax;
 				if ( mLineBarAncorPoint != null)
 				{
-					mLineBarAncorPoint.transform.localScale = new Vector3(localvar1, mLineBarAncorPoint.transform.localScale.y, mLineBarAncorPoint.transform.localScale.z) ;
+					mLineBarAncorPoint.transform.localScale = new Vector3(fillRatio, mLineBarAncorPoint.transform.localScale.y, mLineBarAncorPoint.transform.localScale.z) ;
 				}
 			}
 			else

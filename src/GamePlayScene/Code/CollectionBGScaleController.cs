@@ -7,8 +7,8 @@ public class CollectionBGScaleController : MonoBehaviour
 	private float mfAdjustRatio;
 	void Start () 
 	{
-		mfScreenWidth =((float)Screen.width)/768.0f;
-		mfScreenHeight = ((float)Screen.height)/1024.0f;	
+		mfScreenWidth =Screen.width/768.0f;
+		mfScreenHeight = Screen.height/1024.0f;	
 		
 		mfAdjustRatio = (mfScreenWidth)/(mfScreenHeight);
 		

@@ -10,7 +10,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
     /// 
     public GUIText[] _EnviromentGuitext;
     public GUITexture[] _coinsPurcahsePopUp;
-    bool mcoinsActive;
+    bool mcoinsPopupHidden;
     void Start ()
     {
         Init();
@@ -42,7 +42,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
             {
                 _screenManager.LoadScreen("CoinStoreScreen1");
             }
-            if (item.name == "PondEnviroment" && mcoinsActive)
+            if (item.name == "PondEnviroment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement1") == 0)
@@ -74,7 +74,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "RiverEnviroment" && mcoinsActive)
+            else if (item.name == "RiverEnviroment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 SoundControll._instances.currentSoundValue = 6;
@@ -107,7 +107,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "DeepSeaEnviroment" && mcoinsActive)
+            else if (item.name == "DeepSeaEnviroment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement3") == 0)
@@ -139,7 +139,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "LakeEnviroment" && mcoinsActive)
+            else if (item.name == "LakeEnviroment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement4") == 0)
@@ -172,7 +172,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "SeaEnviroment" && mcoinsActive)
+            else if (item.name == "SeaEnviroment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement5") == 0)
@@ -205,7 +205,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "BeachEnviroment" && mcoinsActive)
+            else if (item.name == "BeachEnviroment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement6") == 0)
@@ -238,7 +238,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "NileenivEnvironment" && mcoinsActive)
+            else if (item.name == "NileenivEnvironment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement7") == 0)
@@ -271,7 +271,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "amazonenvironment" && mcoinsActive)
+            else if (item.name == "amazonenvironment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement8") == 0)
@@ -304,7 +304,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                     _screenManager.LoadScreen("GamePlayScreen");
                 }
             }
-            else if (item.name == "GreatbarrierReefEnvironment" && mcoinsActive)
+            else if (item.name == "GreatbarrierReefEnvironment" && mcoinsPopupHidden)
             {
                 SoundControll._instances.PlaySfx(0);
                 if (PlayerPrefs.GetInt("Envirement9") == 0)
@@ -379,7 +379,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
         {
             _coinsPurcahsePopUp[i].active = false;
         }
-        mcoinsActive = true;
+        mcoinsPopupHidden = true;
     }
     public void ActiveCoins()
     {
@@ -387,7 +387,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
         {
             _coinsPurcahsePopUp[i].active = true;
         }
-        mcoinsActive = false;
+        mcoinsPopupHidden = false;
     }
     public override void OnBackButton()
     {

@@ -4,7 +4,7 @@ public class movehit : MonoBehaviour {
 	
 	
 	public GUITexture t1;
-	private float oldMousePos;
+	private float grabOffset;
 	private float newMousePos ;
 	private bool mbDragging;
 	
@@ -19,14 +19,14 @@ public class movehit : MonoBehaviour {
 	if(Input.GetMouseButtonDown(0) && t1.HitTest(Input.mousePosition))
 	{
 	newMousePos = Input.mousePosition.x / Screen.width;
-	oldMousePos =  Input.mousePosition.x / Screen.width - t1.transform.position.x;
+	grabOffset =  Input.mousePosition.x / Screen.width - t1.transform.position.x;
 	mbDragging = true;
 	}
 	
 	if(Input.GetMouseButton(0) && mbDragging)
 	{
 	newMousePos = Input.mousePosition.x / Screen.width;
-	t1.transform.position = new Vector3(newMousePos - oldMousePos , t1.transform.position.y , t1.transform.position.z);
+	t1.transform.position = new Vector3(newMousePos - grabOffset , t1.transform.position.y , t1.transform.position.z);
 	}
 	
 	if(Input.GetMouseButtonUp(0))

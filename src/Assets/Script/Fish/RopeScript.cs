@@ -91,8 +91,7 @@ public class RopeScript : MonoBehaviour
 		
 		for (int i=1; i<(segments); i++)    // Loop for each segment
 		{
-			Vector3 segmentVector = (distanceVector*i)+transform.position;
-			segmentPos[i] = segmentVector;  // Position of segment
+			segmentPos[i] = (distanceVector*i)+transform.position;  // Position of segment
 			AddJointPhysics(i); // Feed segment number to AddJointPhysics
 		}
 

@@ -71,7 +71,7 @@ public class StrengthBar : MonoBehaviour
 	
 	public float _fishEscpesTime;
 	public Transform _fishBarObject;
-	private float mMoveSpeed;
+	private float mFishBarStartY;
 	private float mRealPostiony;
 	
 	private bool mstop;
@@ -270,7 +270,7 @@ public class StrengthBar : MonoBehaviour
 	
 	private bool monetime;
 	
-	private float x1;
+	private float mLineBaseScaleX;
 	
 	private bool _strengthBarValue;
 	
@@ -281,7 +281,7 @@ public class StrengthBar : MonoBehaviour
 	
 		_fishStrength = 1;
 		_fishmovingSpeed = 1;
-		mMoveSpeed = _fishBarObject.position.y;
+		mFishBarStartY = _fishBarObject.position.y;
 		mRealPostiony = _fishBarObject.position.y;
 	}
 	
@@ -346,7 +346,7 @@ public class StrengthBar : MonoBehaviour
 			{
 			if(monetime == false)
 				{
-				x1 = _lineTarget.localScale.x;
+				mLineBaseScaleX = _lineTarget.localScale.x;
 				monetime = true;
 				}
 			
@@ -354,7 +354,7 @@ public class StrengthBar : MonoBehaviour
 				{
 				
 				if(_lineTarget.localScale.x < 1)
-					_lineTarget.localScale = new Vector3 (x1 + Mathf.PingPong (Time.time * 8, 0.01f)  ,_lineTarget.localScale.y , _lineTarget.localScale.z);
+					_lineTarget.localScale = new Vector3 (mLineBaseScaleX + Mathf.PingPong (Time.time * 8, 0.01f)  ,_lineTarget.localScale.y , _lineTarget.localScale.z);
 				}
 			
 			if(_lineTarget.localScale.x > 0.95f)

@@ -11,7 +11,7 @@ public class UIBobing : MonoBehaviour {
 	
 	private float mMaxY;
 	private float mMinY;
-	private float mcurrent;
+	private float mCurrentY;
 	
 	private float yVelocity = 0.0f;
 	
@@ -25,7 +25,7 @@ public class UIBobing : MonoBehaviour {
 		
 		mMaxY = OriginalY + 0.005f;
 		mMinY = OriginalY - 0.005f;
-		mcurrent = mMaxY;
+		mCurrentY = mMaxY;
 		
 		mtime = Time.time;
 	}
@@ -33,21 +33,20 @@ public class UIBobing : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 	
-	 float y = mcurrent;
 	
 		
 		
-	 transform.position = new Vector3 (transform.position.x , y ,transform.position.z);
+	 transform.position = new Vector3 (transform.position.x , mCurrentY ,transform.position.z);
 	 
 	  if((Time.time - mtime) > mdelay)
 	  {
 	 
-	  	if(mcurrent == mMaxY)
+	  	if(mCurrentY == mMaxY)
 	 	{
-	 	mcurrent  = mMinY;
+	 	mCurrentY  = mMinY;
 	 	}else
 	 	{
-	 	mcurrent = mMaxY;
+	 	mCurrentY = mMaxY;
 	 	}
 	 	mtime = Time.time;
 	  }

@@ -15,7 +15,7 @@ public class CollectionsAndTrophiesGUIItemsManager : GUIItemsManager
 	private GameObject mCollectionCamera1Ref;
 	private GameObject mCollectionCamera2Ref;
 	private GameObject mCollectionCamera3Ref;
-	private bool mFirstTime;
+	private bool mTrophiesShown;
 	private GameObject mgoScreenManager;
 	private GameObject mgoCollectionObjRef;
 	private GameObject mgoTrophisObjRef;
@@ -40,9 +40,9 @@ public class CollectionsAndTrophiesGUIItemsManager : GUIItemsManager
 		{
 			if(item.name == "CollectionButton")
 			{
-				if(mFirstTime)
+				if(mTrophiesShown)
 				{
-					mFirstTime = false;
+					mTrophiesShown = false;
 					_TrophiesButton.guiTexture.texture = _ButtonImages[2];
 					_TrophiesButton.GetComponent<GUIItemButton>()._texNormalState = _ButtonImages[2];
 					_TrophiesButton.GetComponent<GUIItemButton>()._texHoverState = _ButtonImages[2];
@@ -57,9 +57,9 @@ public class CollectionsAndTrophiesGUIItemsManager : GUIItemsManager
 			
 			else if(item.name == "TrophiesButton")
 			{
-				if(!mFirstTime)
+				if(!mTrophiesShown)
 				{
-					mFirstTime = true;
+					mTrophiesShown = true;
 					Destroy(mgoCollectionObjRef);
 					mPopUpScreenMAnager.LoadScreen("TrophyScreen");
 					mgoTrophisObjRef = (GameObject)Instantiate(_TrophiesParentObj);
@@ -98,14 +98,12 @@ public class CollectionsAndTrophiesGUIItemsManager : GUIItemsManager
 		if(mgoTrophisObjRef)
 		{
 			Destroy(mgoTrophisObjRef);
-			GameObject goTemp = GameObject.Find("TrophyScreen").gameObject;
-			Destroy(goTemp);
+			Destroy(GameObject.Find("TrophyScreen").gameObject);
 		}
 		if(mgoCollectionObjRef)
 		{
 			Destroy(mgoCollectionObjRef);
-			GameObject goTemp = GameObject.Find("CollectionScreen").gameObject;
-			Destroy(goTemp);
+			Destroy(GameObject.Find("CollectionScreen").gameObject);
 		}
 		
 	}

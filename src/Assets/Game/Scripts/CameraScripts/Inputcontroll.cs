@@ -1,7 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using UnityEngine;
-using System.Collections;
 public class Inputcontroll : MonoBehaviour 
 {
 	public static Inputcontroll instances;
@@ -526,10 +524,10 @@ public class Inputcontroll : MonoBehaviour
 	IEnumerator Wait()
 	{
 		yield return new WaitForEndOfFrame();
-		GameObject o1 = Instantiate(_ropegen[0]) as GameObject;
-			o1.transform.parent = _parrent.transform;
-			o1.transform.localPosition = _t1.localPosition;
-			o1.transform.active = true;
+		GameObject newRope = Instantiate(_ropegen[0]) as GameObject;
+			newRope.transform.parent = _parrent.transform;
+			newRope.transform.localPosition = _t1.localPosition;
+			newRope.transform.active = true;
 			gameObject.transform.position = new Vector3(-1.667178f,-1.711778f,17.67678f);
 			gameObject.transform.active = false;
 			if(Example._instance != null)

@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine;
 
 public class MoveObject : MonoBehaviour {
 	
@@ -22,13 +21,13 @@ public class MoveObject : MonoBehaviour {
 	private Vector3 _pos;
 	public Transform[] _swingpoint;
 	public Transform _currentPoint;
-	int i;
-	int i1;
+	int speedFactor;
+	int swingPointIndex;
 	// Use this for initialization
 	void Start () 
 	{
 		_instances = this;
-		i = 100; 
+		speedFactor = 100; 
 	}
 	
 	// Update is called once per frame
@@ -36,18 +35,18 @@ public class MoveObject : MonoBehaviour {
 	{
 		if(_currentPos == eset.movehor)
 		{
-			transform.position = Vector3.MoveTowards(transform.position,_currentPoint.transform.position,_speed * i * Time.deltaTime);
+			transform.position = Vector3.MoveTowards(transform.position,_currentPoint.transform.position,_speed * speedFactor * Time.deltaTime);
 			if(Vector3.Distance(transform.position,_currentPoint.transform.position)<0.1f)
 			{
 				
-				i1 = i1+1;
-				if(i1 >= _swingpoint.Length)
+				swingPointIndex = swingPointIndex+1;
+				if(swingPointIndex >= _swingpoint.Length)
 				{
 					_currentPos = eset.movever;
 				}
 				else
 				{
-					_currentPoint = _swingpoint[i1];
+					_currentPoint = _swingpoint[swingPointIndex];
 				}
 			}
 		}

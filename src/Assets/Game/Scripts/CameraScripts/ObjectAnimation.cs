@@ -1,20 +1,19 @@
 using UnityEngine;
-using UnityEngine;
 
 public class ObjectAnimation : MonoBehaviour {
 	
 	public float _movingSpeed;
 	Vector3 ObjectScale;
 	private float mtime;
-	Transform mBackButton;
+	Transform mMyTransform;
 	private Vector3 mcurrentPoint;
 	public Vector3 _intialPoint;
 	public Vector3 _endingPoint;
 	
 	// Use this for initialization
 	void Start () {
-	mBackButton = transform;
-	_intialPoint = mBackButton.localScale;
+	mMyTransform = transform;
+	_intialPoint = mMyTransform.localScale;
 		mcurrentPoint = _endingPoint;
 	
 	}
@@ -23,8 +22,8 @@ public class ObjectAnimation : MonoBehaviour {
 	void Update () {
 	
 
-		mBackButton.localScale = Vector3.MoveTowards(mBackButton.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mBackButton.localScale.z),0.06f * Time.deltaTime);
-		if(Vector3.Distance(mBackButton.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mBackButton.localScale.z))<0.001f)
+		mMyTransform.localScale = Vector3.MoveTowards(mMyTransform.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mMyTransform.localScale.z),0.06f * Time.deltaTime);
+		if(Vector3.Distance(mMyTransform.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mMyTransform.localScale.z))<0.001f)
 		{
 		
 				if(mcurrentPoint.x == _endingPoint.x)
