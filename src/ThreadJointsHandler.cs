@@ -79,7 +79,7 @@ public class ThreadJointsHandler : MonoBehaviour {
     GameObject _splash;
 
     float mfishShakeSpeed;
-    int i;
+    int mHoldFrames;
     float mfishPower;
     float mspeed;
     int mcoins;
@@ -420,7 +420,7 @@ public class ThreadJointsHandler : MonoBehaviour {
         }
         if (!mfishCatched && GameManager.instance._currentInputstate == GameManager.eInputState.enableState && rigidbody != null && Input.GetMouseButton(0) && !GameManager.instance._moveThread && GameManager.instance._bFishCatchState)
         {
-            i = i + 1;
+            mHoldFrames = mHoldFrames + 1;
             if (!rigidbody.isKinematic)
             {
                 rigidbody.isKinematic = true;

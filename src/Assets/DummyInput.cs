@@ -38,7 +38,7 @@ public class DummyInput : MonoBehaviour
 	bool mObjectType;
 	GameObject _splash;
 	float mfishShakeSpeed;
-	int i;
+	int mHoldFrames;
 	float mfishPower;
 	float mspeed;
 	int mcoins;
@@ -398,7 +398,7 @@ public class DummyInput : MonoBehaviour
 			{
 			
 				
-				i = i + 1;
+				mHoldFrames = mHoldFrames + 1;
 
 				if (!rigidbody.isKinematic)
 				{
