@@ -100,7 +100,7 @@ public class PlayTests
 		game.Cast();
 		Assert.Contains("fish on the line", game.Do("wait 7"));
 		Assert.Equal(1, CurrentTargetSelection._instances._currentTargetNo);
-		Assert.Contains("LineDistance: 60", game.Do("reel 3"));
+		Assert.Contains("LineDistance: 61", game.Do("reel 3"));
 		game.Do("reel 10");
 		string screen = game.Do("wait 3");
 		Assert.StartsWith("[GameOverScreen]", screen);
@@ -123,6 +123,7 @@ public class PlayTests
 		Game game = Game.Start();
 		game.Cast();
 		game.Do("wait 7");
+		Assert.Contains("LineDistance: 55", game.Do("reel 1 fast"));
 		string screen = game.Do("reel 10 fast");
 		Assert.Contains("came and went: LineSnappedPopUp", screen);
 		Assert.DoesNotContain("fish on the line", screen);

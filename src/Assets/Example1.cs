@@ -65,6 +65,7 @@ public class Example1 : MonoBehaviour {
     {
 
         LineRenderer lineRenderer = GetComponent<LineRenderer>();
+        Destroy(lineRenderer.material);
         lineRenderer.material = new Material(Shader.Find("Particles/Additive"));
         lineRenderer.SetColors(c1, c2);
         lineRenderer.SetWidth(0.025f, 0.025f);

@@ -28,7 +28,7 @@ public class PowerBarManager : MonoBehaviour
 						mfPercent = 1;
 				if (_FillOnStart) {
 						_ProgressValue = Random.Range (0.8f, 1f);
-						StartCoroutine (SmoothProgress ());
+						StartCoroutine ("SmoothProgress");
 				}
 				GameManager.instance.mCurrentDis = _minPoint;
 		}
@@ -57,7 +57,7 @@ public class PowerBarManager : MonoBehaviour
 						else
 								_ProgressValue = CurrentProgressValue <= 0 ? 0 : CurrentProgressValue;
 						StopCoroutine ( "SmoothProgress" );
-						StartCoroutine (SmoothProgress ());
+						StartCoroutine ("SmoothProgress");
 				} else
 						mfPercent = CurrentProgressValue;
 		}
@@ -65,13 +65,13 @@ public class PowerBarManager : MonoBehaviour
 		IEnumerator SmoothProgress ()
 		{
 				if (mProgress == ProgressType.PROGRESS_INCREMENTAL) {
-						while (mfPercent <= _ProgressValue) {
+						while (mfPercent < _ProgressValue) {
 								mfPercent = Mathf.MoveTowards (mfPercent, _ProgressValue, _ProgressBarSpeed * Time.deltaTime);
 			                    renderer.material.SetFloat ("_Cutoff", 1f - mfPercent); 
 								yield return null;
 						}
 				} else {
-						while (mfPercent >= _ProgressValue) {
+						while (mfPercent > _ProgressValue) {
 								mfPercent = Mathf.MoveTowards (mfPercent, _ProgressValue, _ProgressBarSpeed * Time.deltaTime);
 								  renderer.material.SetFloat ("_Cutoff", 1f - mfPercent); 
 								yield return null;

@@ -72,6 +72,7 @@ public class ReelControler : MonoBehaviour
 						  _intialAnglePoint.z=_ReelObject.transform.eulerAngles.z;
 				
 						mtime = Time.time;
+						lastMousePosition = Input.mousePosition;
 
 				}
 				if (Input.GetMouseButton (0)) {
@@ -99,6 +100,7 @@ public class ReelControler : MonoBehaviour
 					
 							GameManager.instance._moveThread = true;
 							GameManager.instance._currentRopeState = GameManager.eRopeState.eRopeDown;
+							lastMousePosition = Input.mousePosition;
 
 					} else {
 						mouseDelta = Input.mousePosition - lastMousePosition;

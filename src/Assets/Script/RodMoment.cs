@@ -17,7 +17,7 @@ public class RodMoment : MonoBehaviour
 
 	void Update()
 	{
-		float fBend = _momentStart ? Mathf.PingPong((Time.time - _timeDelay) * _bendSpeed, 1f) * _bendAngle : 0f;
+		float fBend = _momentStart && Time.time >= _timeDelay ? Mathf.PingPong((Time.time - _timeDelay) * _bendSpeed, 1f) * _bendAngle : 0f;
 		transform.localEulerAngles = new Vector3(mRestAngles.x + fBend, mRestAngles.y, mRestAngles.z);
 	}
 }

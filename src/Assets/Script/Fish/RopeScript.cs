@@ -169,7 +169,7 @@ public class RopeScript : MonoBehaviour
 	
 	joints[n].transform.position = segmentPos[n];   // Set joint position to rope segment position
 	joint_rigidbody.drag = ropeDrag;    // Assign drag from the editor
-	col.radius = 0.5f;  // Assign radius
+	col.radius = ropeColRadius;  // Assign radius
 
 	if(n==1)        // If first segment...
 		joint.connectedBody = transform.rigidbody; // connect it to this objects rigidbody

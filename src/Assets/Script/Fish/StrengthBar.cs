@@ -454,6 +454,12 @@ public class StrengthBar : MonoBehaviour
 	 _fishCatched = true;
 	}
 	
+	void OnDestroy()
+	{
+	EventManager.Pause -= new EventManager.GameEvent (Paused);
+	EventManager.Resume -= new EventManager.GameEvent (Resume);
+	}
+	
 	public void ActiveFishBar()
 	{
 	_fishBar.active = true;

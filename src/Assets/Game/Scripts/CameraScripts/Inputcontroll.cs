@@ -533,8 +533,8 @@ public class Inputcontroll : MonoBehaviour
 			if(Example._instance != null)
 			{
 				Example._instance.Dis();	
+				Example._instance.Dest();
 			}
-			Example._instance.Dest();
 		
 	}
 	
