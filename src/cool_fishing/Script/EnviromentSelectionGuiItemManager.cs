@@ -122,6 +122,7 @@ public class EnviromentSelectionGuiItemManager : GUIItemsManager {
                         _screenManager.LoadScreen("GamePlayScreen");
                         ScoreManager.Instance.DeductionOfCoins(GameManager.instance._iEnviromentUnlockCost[2]);
                         PlayerPrefs.SetInt("Envirement3", 1);
+                        ShowEnviromentTextValue();
                     }
                     else
                     {

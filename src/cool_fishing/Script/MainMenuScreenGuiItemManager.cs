@@ -48,7 +48,8 @@ public class MainMenuScreenGuiItemManager : GUIItemsManager
                 GameManager.instance._LoadBackScreen = "MainMenuScreen";
                 _screenManager.LoadScreen("EnviromentSelectionScreen");
                 SoundControll._instances.PlaySfx(0);
-			    ActiveEnv._instances.DeactiveObject();
+			    if(ActiveEnv._instances != null)
+			        ActiveEnv._instances.DeactiveObject();
             }
             if (item.name == "Settings")
             {
@@ -59,13 +60,15 @@ public class MainMenuScreenGuiItemManager : GUIItemsManager
             {
                 SoundControll._instances.PlaySfx(0);
                 _screenManager.LoadScreen("TrophyScreen");
-               ActiveEnv._instances.DeactiveObject();
+               if(ActiveEnv._instances != null)
+                   ActiveEnv._instances.DeactiveObject();
             }
             if (item.name == "Collection")
             {
                 SoundControll._instances.PlaySfx(0);
                 _screenManager.LoadScreen("CollectionScreen");
-                ActiveEnv._instances.DeactiveObject();
+                if(ActiveEnv._instances != null)
+                    ActiveEnv._instances.DeactiveObject();
 
             }
             if (item.name == "soundon")

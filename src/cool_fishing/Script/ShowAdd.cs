@@ -49,7 +49,7 @@ public class ShowAdd : MonoBehaviour {
         }
         if (showFullAdd && _gameover == false)
         {
-            ExternalInterfaceHandler.Instance.SendRequest(eEXTERNAL_REQ_TYPE.Show_FullScreen_Ads, string.Empty, null);
+            StartCoroutine(WaitAndPrint(mdelay));
         }
 
         

@@ -134,9 +134,9 @@ public class CollectionManagerHandler : MonoBehaviour {
 			_leftButton.active = true;
 			mactiveleftButton = true;
 			
-			if(mcounter >= _fishLimit)
+			if(mcounter >= _fishLimit - 1)
 			{
-				mcounter = _fishLimit;
+				mcounter = _fishLimit - 1;
 				
 				mactiveRightButton = false;
 				_rightButton.active = false;

@@ -21,6 +21,7 @@ public class ReelRotation : MonoBehaviour {
 		if(Input.GetMouseButton(0) && dragging) {
 			Vector2 deltaXAndDeltaY = InputHandler.instance.deltaXAndDeltaY();
 			speed = new Vector3(deltaXAndDeltaY.x, deltaXAndDeltaY.y, 0);
+			avgSpeed = Vector3.Lerp(avgSpeed, speed, Time.deltaTime * lerpSpeed);
 		} else {
 			if(dragging) {
 				speed = avgSpeed;

@@ -63,7 +63,7 @@ public class RotatingGunPanel : MonoBehaviour {
         
         float fDeltaAngle=deltaposition.x-deltaposition.y;
         
-        transform.eulerAngles=new Vector3(0,transform.eulerAngles.y+ fDeltaAngle,0);
+        transform.eulerAngles=new Vector3(0,Mathf.Clamp(Mathf.DeltaAngle(0,transform.eulerAngles.y+ fDeltaAngle),mfMinLim,mfMaxLim),0);
         
         
         

@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class ObjectAnimation : MonoBehaviour {
 	
-	public float _movingSpeed;
+	public float _movingSpeed = 0.06f;
 	Vector3 ObjectScale;
 	private float mtime;
 	Transform mMyTransform;
@@ -22,7 +22,7 @@ public class ObjectAnimation : MonoBehaviour {
 	void Update () {
 	
 
-		mMyTransform.localScale = Vector3.MoveTowards(mMyTransform.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mMyTransform.localScale.z),0.06f * Time.deltaTime);
+		mMyTransform.localScale = Vector3.MoveTowards(mMyTransform.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mMyTransform.localScale.z),_movingSpeed * Time.deltaTime);
 		if(Vector3.Distance(mMyTransform.localScale,new Vector3(mcurrentPoint.x,mcurrentPoint.y,mMyTransform.localScale.z))<0.001f)
 		{
 		
